@@ -1362,7 +1362,7 @@ namespace TALRANIA.SecureMultiSocket
 					sock.Process();
 					// A child that reaches UnConnected leaves the plain list. OnDisconnected is
 					// raised only when that list becomes empty.
-					if (sock.ConnectionState == AppSocket.eConnectionState.UnConnected)
+					if (sock.ConnectionState == EnumSocketState.StateUnconnected)
 					{
 						_allconnection.Remove(sock);
 						if (_allconnection.Count == 0 && OnDisconnected_ != null) { OnDisconnected_(this, new DisconnectedEventArgs(sock)); }
