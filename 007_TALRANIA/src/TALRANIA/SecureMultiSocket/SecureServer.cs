@@ -78,6 +78,16 @@ namespace TALRANIA.SecureMultiSocket
       _socklisten = new TcpListener(IPAddress.Any, port);
       _port = port;
     }
+    /// <summary>
+    /// Construct a new SecureServer class object listening on one local address only.
+    /// </summary>
+    /// <param name="localAddress">The local address to listen on.</param>
+    /// <param name="port">The TCP port this server listens on.</param>
+    public SecureServer(IPAddress localAddress, int port)
+    {
+      _socklisten = new TcpListener(localAddress, port);
+      _port = port;
+    }
     ~SecureServer()
     {
       Dispose(false);
@@ -92,6 +102,8 @@ namespace TALRANIA.SecureMultiSocket
     }
     protected virtual void Dispose(Boolean disposing)
     {
+      _socklisten.Stop();
+      if (_pending != null) { _pending.Dispose(); }
       for (int i = 0; i < ServerSockets.Count; i++)
       {
 
@@ -140,6 +152,28 @@ namespace TALRANIA.SecureMultiSocket
       get { return new Collection<ISocket>(ownedServerSockets); }
     }
     /// <summary>
+    /// Starts listening. Each accepted link is handed its IDN and challenge and processed by a
+    /// runner until its IDN reply arrives; the IDN handler then groups it into its session.
+    /// </summary>
+    public void Start()
+    {
+      _pending = new AppSocketRunner();
+      _socklisten.Start();
+      _socklisten.BeginAcceptTcpClient(OnAccept, null);
+    }
+    private AppSocketRunner _pending;
+    private void OnAccept(IAsyncResult ar)
+    {
+      TcpClient client;
+      try { client = _socklisten.EndAcceptTcpClient(ar); }
+      catch (ObjectDisposedException) { return; }
+      _socklisten.BeginAcceptTcpClient(OnAccept, null);
+      AppSocket sock = (AppSocket)SecureServerSocket.CreateSocket(client, false);
+      sock.OnIdn += new EventHandler<IdnDataEventArgs>(OnReceiveFromClientOnIdn);
+      sock.AuthenticateAsServer();
+      _pending.AddSocket(sock);
+    }
+    /// <summary>
     /// Gets and sets the port used for connection
     /// </summary>
     public int Port
@@ -156,6 +190,7 @@ namespace TALRANIA.SecureMultiSocket
     {
       SecureServerSocket clientSocket = null; //clientSocket
       ISocket sockArrived = sender as ISocket;
+      _pending.DropSocket(sockArrived);
       // Sockets that send the same IDN share one session, and only the first arrival creates it.
       clientSocket = GetClientOf(e.IdnData);
       if (clientSocket == null) //New client

@@ -443,7 +443,7 @@ namespace TALRANIA.SecureMultiSocket
 
 				// OnDisconnected is raised once at the end of the first Dispose, after every link
 				// has been closed.
-				if (OnDisconnected_ != null) { OnDisconnected_(this, new DisconnectedEventArgs(this)); }
+				RaiseDisconnected(new DisconnectedEventArgs(this));
 			}
 			catch (System.Exception e)
 			{
@@ -484,7 +484,16 @@ namespace TALRANIA.SecureMultiSocket
 					}
 				}
 			}
-			if (OnDisconnected_ != null) { OnDisconnected_(this, e); }
+			RaiseDisconnected(e);
+		}
+		private int disconnectedRaised = 0;
+		/// <summary>
+		/// Raises OnDisconnected once for the session, whichever of the drop, the emptied link list
+		/// or Dispose reports it first.
+		/// </summary>
+		private void RaiseDisconnected(DisconnectedEventArgs e)
+		{
+			if (Interlocked.Exchange(ref disconnectedRaised, 1) == 0 && OnDisconnected_ != null) { OnDisconnected_(this, e); }
 		}
 		/// <summary>
 		/// Socket-Ereignis gefeuert
@@ -1365,7 +1374,7 @@ namespace TALRANIA.SecureMultiSocket
 					if (sock.ConnectionState == EnumSocketState.StateUnconnected)
 					{
 						_allconnection.Remove(sock);
-						if (_allconnection.Count == 0 && OnDisconnected_ != null) { OnDisconnected_(this, new DisconnectedEventArgs(sock)); }
+						if (_allconnection.Count == 0) { RaiseDisconnected(new DisconnectedEventArgs(sock)); }
 					}
 				}
 			}

@@ -1,0 +1,65 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using TALRANIA.SecureMultiSocket;
+using Xunit;
+
+namespace TALRANIA.Tests
+{
+  public class UdpTests
+  {
+    [Fact]
+    public void DebugMessageReachesALoopbackListener()
+    {
+      using (UdpClient listener = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+      using (UdpDebugSender sender = new UdpDebugSender(((IPEndPoint)listener.Client.LocalEndPoint).Port))
+      {
+        listener.Client.ReceiveTimeout = 10000;
+        sender.SendDebug("order sent");
+        IPEndPoint from = null;
+        string text = Encoding.UTF8.GetString(listener.Receive(ref from));
+        Assert.EndsWith(" > order sent", text);
+        DateTime.ParseExact(text.Substring(0, 19), "dd/MM/yyyy HH:mm:ss", null);
+      }
+    }
+
+    static byte[] Request(int serviceId, int trialCounter, int trialTotal)
+    {
+      byte[] packet = new byte[17];
+      packet[0] = 22; packet[1] = 16; packet[2] = 9; packet[15] = 16; packet[16] = 3;
+      BitConverter.GetBytes(serviceId).CopyTo(packet, 3);
+      BitConverter.GetBytes(trialCounter).CopyTo(packet, 7);
+      BitConverter.GetBytes(trialTotal).CopyTo(packet, 11);
+      return packet;
+    }
+
+    [Fact]
+    public void ServerAnswersEachTrialAndStopsAtTheLast()
+    {
+      int port = SocketPair.FreePort();
+      using (UdpServer server = new UdpServer())
+      using (UdpClient client = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+      {
+        Task<bool> found = Task.Run(() => server.FindMe(99, port));
+        client.Client.ReceiveTimeout = 10000;
+        IPEndPoint from = null;
+        for (int trial = 1; trial <= 2; trial++)
+        {
+          byte[] reply = null;
+          for (int attempt = 0; reply == null; attempt++)
+          {
+            client.Send(Request(5, trial, 2), 17, new IPEndPoint(IPAddress.Loopback, port));
+            try { client.Client.ReceiveTimeout = 500; reply = client.Receive(ref from); }
+            catch (SocketException) { Assert.True(attempt < 20, "no reply"); }
+          }
+          Assert.Equal(Request(99, trial, 2), reply);
+          Assert.Equal(trial == 2, found.Wait(trial == 2 ? 10000 : 200));
+        }
+        Assert.True(found.Result);
+        Assert.Equal(((IPEndPoint)client.Client.LocalEndPoint).Port, server.ClientPort);
+      }
+    }
+  }
+}
