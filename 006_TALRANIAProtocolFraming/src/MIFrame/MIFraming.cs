@@ -243,8 +243,8 @@ namespace TALRANIA.ProtocolFraming.MIFrame
 
             MemoryStream buffer = new MemoryStream();    // serialization buffer
 
-            // Prefix    : 'TALRANIA'
-            buffer.Write(Encoding.UTF8.GetBytes("TALRANIA"), 0, 3);
+            // Prefix    : 'S21'
+            buffer.Write(Encoding.UTF8.GetBytes("S21"), 0, 3);
             // STX
             buffer.WriteByte(ConstStx);
             // SequenceNumber

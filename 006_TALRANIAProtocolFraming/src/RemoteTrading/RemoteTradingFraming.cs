@@ -236,8 +236,8 @@ namespace TALRANIA.ProtocolFraming.RemoteTrading
             byte[] bytes;
 
             MemoryStream sm = new MemoryStream();
-            // Writes only the first 3 bytes of the encoded name as the frame prefix.
-            sm.Write(Encoding.UTF8.GetBytes("TALRANIA"), 0, 3);
+            // The frame prefix ProcessStream looks for.
+            sm.Write(Encoding.UTF8.GetBytes("S21"), 0, 3);
             sm.WriteByte(2);
             bytes = Encoding.UTF8.GetBytes(data.SequenceNumber);
             sm.Write(bytes, 0, bytes.Length);
