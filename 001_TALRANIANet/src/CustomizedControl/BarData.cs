@@ -42,14 +42,14 @@ namespace TALRANIA.Net.CustomizedControl
 
                 tDate = TALRANIA.Net.CustomizedControl.BarData.FromJulianDate(litem.jDate);
                 // A bar on or past the boundary closes the current week, and the boundary moves
-                // one week on.
+                // on past the bar, whole weeks at a time.
                 if (tDate >= firstDay)
                 {
                     if (weekly.jDate > 0)
                         result.Add(weekly);
 
                     weekly = new BarData();
-                    firstDay = firstDay.AddDays(7);
+                    while (tDate >= firstDay) firstDay = firstDay.AddDays(7);
                 }
 
                 // The first bar fills Low, date and Open. An Open of 0 is replaced by the next
@@ -109,7 +109,7 @@ namespace TALRANIA.Net.CustomizedControl
                         result.Add(monthly);
 
                     monthly = new BarData();
-                    firstDay = firstDay.AddMonths(1);
+                    while (tDate >= firstDay) firstDay = firstDay.AddMonths(1);
                 }
 
                 if (monthly.LowPrice == 0.0)
@@ -168,7 +168,7 @@ namespace TALRANIA.Net.CustomizedControl
                         result.Add(quarterly);
 
                     quarterly = new BarData();
-                    firstDay = firstDay.AddMonths(3);
+                    while (tDate >= firstDay) firstDay = firstDay.AddMonths(3);
                 }
 
                 if (quarterly.LowPrice == 0.0)
@@ -223,7 +223,7 @@ namespace TALRANIA.Net.CustomizedControl
                         result.Add(yearly);
 
                     yearly = new BarData();
-                    firstDay = firstDay.AddYears(1);
+                    while (tDate >= firstDay) firstDay = firstDay.AddYears(1);
                 }
 
                 if (yearly.LowPrice == 0.0)

@@ -149,8 +149,7 @@ namespace TALRANIA.Net.CustomizedControl
                             {
                                 if (data.Bars[idx1].Stamp > startDate)
                                 {
-                                    if(idx1 > 0) data.Bars.Insert(idx1 - 1, generateBlankData(startDate));
-                                    else data.Bars.Add(generateBlankData(startDate));
+                                    data.Bars.Insert(idx1, generateBlankData(startDate));
                                     break;
                                 }
                             }
@@ -187,8 +186,7 @@ namespace TALRANIA.Net.CustomizedControl
                                 // Tambahkan Sebelum dengan Index pointer satu sebelumnya
                                 for (int idx2 = 0; idx2 < dataRealList.Count; idx2++)
                                 {
-                                    if (idx1 > 0) dataRealList[idx2].Bars.Insert(idx1 - 1, addData[idx]);
-                                    else dataRealList[idx2].Bars.Add(addData[idx]);
+                                    dataRealList[idx2].Bars.Insert(idx1, addData[idx]);
                                 }
                                 break;
                             }
@@ -213,7 +211,7 @@ namespace TALRANIA.Net.CustomizedControl
 
             // All series are removed and redrawn from dataRealList, because padding may have
             // lengthened series that were already plotted.
-            validateIncomingData(data, data.Color);
+            validateIncomingData(data, color);
             stockChart1.ClearAllSeries();
             stockChart1.ClearDrawings();
             stockChart1.RemoveAllSeries();
@@ -241,6 +239,7 @@ namespace TALRANIA.Net.CustomizedControl
             chartCompare.StockId = data.StockId;
             double currentPrice = 0;
             double currentVol = 0;
+            bool hasBase = false;
             #region Calculate Compare Graph
             for(int idx = 0; idx < data.Bars.Count; idx++)
             {
@@ -249,9 +248,10 @@ namespace TALRANIA.Net.CustomizedControl
                 bar.Frequency = data.Bars[idx].Frequency;
                 bar.Value = data.Bars[idx].Value;
 
-                // The first bar is the baseline, so it always plots as 0.
-                if (idx == 0)
+                // The first real bar is the baseline, so it always plots as 0.
+                if (!hasBase && data.Bars[idx].Close != -987654321)
                 {
+                    hasBase = true;
                     currentPrice = data.Bars[idx].Close;
                     currentVol = data.Bars[idx].Volume;
                     // Blank bar tanggal pertama
@@ -433,7 +433,7 @@ namespace TALRANIA.Net.CustomizedControl
                     if (curValue != -987654321)
                     {
                         // The tooltip shows the original close price next to the percentage.
-                        realValue = getChartRealValue(curSeries, e.record - 1);
+                        realValue = getChartRealValue(curSeries, e.record - 6);
                         tTip.TextList.Add(curSeries + " : " + realValue.ToString("N0") + " (" + curValue + " %)");
                         tTip.TextColor.Add(ColorTranslator.FromOle(stockChart1.get_SeriesColor(curSeries)));
                     }
@@ -604,6 +604,10 @@ namespace TALRANIA.Net.CustomizedControl
             this.stockChart1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("stockChart1.OcxState")));
             this.stockChart1.Size = new System.Drawing.Size(562, 320);
             this.stockChart1.TabIndex = 1;
+            this.stockChart1.ItemDoubleClick += new AxSTOCKCHARTXLib._DStockChartXEvents_ItemDoubleClickEventHandler(this.stockChart1_ItemDoubleClick);
+            this.stockChart1.ItemRightClick += new AxSTOCKCHARTXLib._DStockChartXEvents_ItemRightClickEventHandler(this.stockChart1_ItemRightClick);
+            this.stockChart1.MouseMoveEvent += new AxSTOCKCHARTXLib._DStockChartXEvents_MouseMoveEventHandler(this.stockChart1_MouseMoveEvent);
+            this.stockChart1.OnRButtonDown += new System.EventHandler(this.stockChart1_OnRButtonDown);
             // 
             // ChartComparison
             // 

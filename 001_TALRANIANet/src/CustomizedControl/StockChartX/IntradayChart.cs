@@ -201,9 +201,8 @@ namespace TALRANIA.Net.CustomizedControl.StockChartX
             }
 
             // This indexes the same list, so it takes the last real bar after the placeholders are
-            // gone. If nothing but placeholders arrived, the list is empty here and the index of
-            // -1 throws.
-            var currDateTime = this.toViewData.Bars[this.localData.Bars.Count - 1].Stamp;
+            // gone. If nothing but placeholders arrived, the padding starts at the session start.
+            var currDateTime = this.toViewData.Bars.Count > 0 ? this.toViewData.Bars[this.localData.Bars.Count - 1].Stamp : startTime;
 
             var ts = endTime - currDateTime;
 
