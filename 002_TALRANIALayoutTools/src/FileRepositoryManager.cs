@@ -271,11 +271,10 @@ namespace TALRANIA.LayoutTools
 
                 if (!File.Exists(fileName))
                 {
-                    // When the target file is missing the document is not written at all: an empty
-                    // file is created and the method returns.
+                    // When the target file is missing an empty file is created, and the document is
+                    // then written to it below.
                     File.Create(fileName).Close();
                     _fname = fileName;
-                    return;
                 }
 
             }
