@@ -387,7 +387,7 @@ namespace TALRANIA.Net.Data {
                 (this.doubletryparse(_data.OrderLot) * LotSize).ToString(), //Input Amount
                 "0",
                 "",
-                System.DateTime.Now.ToString("hh:mm:ss"),
+                System.DateTime.Now.ToString("HH:mm:ss"),
                 false,
                 ((this.doubletryparse(_data.OrderLot) * LotSize) * this.doubletryparse(_data.OrderPrice)).ToString("#,##0")
             );

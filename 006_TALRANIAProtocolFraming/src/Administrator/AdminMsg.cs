@@ -9,7 +9,7 @@ namespace TALRANIA.ProtocolFraming.Administrator
 	/// Administrator packet made of a sequence number, a numeric type code held as text, and
 	/// positional string fields.
 	/// </summary>
-	public class AdminData:IFramingData
+	public class AdminData:IFramingData, TALRANIA.Net.Common.IS21NetAuthData
 	{
 		/// <summary>
 		/// Pre-fills fieldCount empty fields so subclasses can index Fields[n] at once. For
