@@ -255,9 +255,11 @@ namespace TALRANIA.Net.NonExecutableUpdate
                         File.Delete(fileName);
                     }
                     Trace.WriteLine("Test update dll");
-                    using (FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate))
+                    // The resource is opened before the file, so a missing resource leaves no
+                    // empty file behind.
+                    using (MemoryStream ms = new MemoryStream(resourcem))
                     {
-                        using (MemoryStream ms = new MemoryStream(resourcem))
+                        using (FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate))
                         {
                             GZipStream gzip = new GZipStream(ms, CompressionMode.Decompress);
                             int readfile = gzip.ReadByte();
