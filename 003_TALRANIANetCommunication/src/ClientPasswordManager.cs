@@ -100,7 +100,7 @@ namespace TALRANIA.Net.Communication
                         this._authenticationReplied(this, new AdminResultEventArgs(data));
                     }
                     break;
-                case AdminDataType.ADMIN_SETAUTHENTICATION:
+                case AdminDataType.GetAuthenticationCodeReply:
                     if ((this._getAuthenticationReplied != null))
                     {
                         this._getAuthenticationReplied(this, new AdminResultEventArgs(data));
@@ -112,12 +112,13 @@ namespace TALRANIA.Net.Communication
                         this._logOnReplied(this, new AdminResultEventArgs(data));
                     }
                     break;
-                case AdminDataType.ADMIN_SETLOGONPWD:
+                case AdminDataType.ADMIN_SETAUTHENTICATION:
                     if ((this._setAuthenticationReplied != null))
                     {
                         this._setAuthenticationReplied(this, new AdminResultEventArgs(data));
                     }
                     break;
+                case AdminDataType.ADMIN_SETLOGONPWD:
                 case AdminDataType.ADMIN_ALERTLOGON:
                     if ((this._setLogOnReplied != null))
                     {

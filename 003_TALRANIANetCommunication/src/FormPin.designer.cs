@@ -133,6 +133,7 @@ namespace TALRANIA.Net.Communication
                 ClientPasswordManager.Instance.OnSetLogOnReplied += Instance_OnSetLoginReplied;
             }
             ClientPasswordManager.UserId = userId;
+            ClientPasswordManager.TerminalId = terminalId;
 
             _frm.Text = "LogOn@" + terminalId;
             _frm.btnOK.Enabled = true;
