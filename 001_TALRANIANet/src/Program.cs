@@ -16,6 +16,7 @@ using System.Data;
 using TALRANIA.Net.Common;
 using TALRANIA.StringTicker;
 using TALRANIA.SecureMultiSocket;
+using TALRANIA.Net.FormChild;
 
 namespace TALRANIA.Net
 {
@@ -56,7 +57,7 @@ namespace TALRANIA.Net
         public static double _totalOLot = 0;
 
         public static int StatusUser;
-        public static string defaultWebServerIntraday = "http://203.0.113.3:7777/";
+        public static string defaultWebServerIntraday = TALRANIA.Net.Properties.Settings.Default.WebServerIntraday;
         public static string[] ListRegional = { "-399106.SZ", "-AORD", "-ATX", "-B66.SI", "-BSESN", "-DJI", "-FCHI", "-FTSE", "-GDAXI", "-GSPC", "-HSI", "-IIT", "-IXIC", "-KLSE", "-KS11", "-KS200", "-N225", "-SSEC", "-STI", "-STOXXE", "-TLK", "-TWII", "-YMZ09.CBT", "COMPOSITE" };
         public static string[] ListRegionalName = { "Shenzhen Composite", "All Ordinaries Australia", "ATX Vienna/Austria", "BLTA Singapore", "BSE 30 Bombay", "Dow Jones Industrial Average", "CAC 40 Paris", "FTSE 100 London", "DAX XETRA", "S&P 500 Index", "Hang Seng Hongkong", "ISAT-NYSE", "NASDAQ Composite", "KLSE Composite Kuala Lumpur", "Seoul Composite", "Kospi200", "Nikkei225 Osaka", "Shanghai Composite", "Straits Times Singapore", "DJ EURO STOXX 600", "TLKM-NYSE", "Taiwan Weighted", "DOW-FUT", "IHSG, Indonesia" };
         public static string[] ListForex = { "AUD-IDR", "AUD-USD", "EUR-IDR", "EUR-USD", "GBP-IDR", "GBP-USD", "HKD-IDR", "JPY-IDR", "KRW-IDR", "NZD-IDR", "NZD-USD", "SGD-IDR", "THB-IDR", "USD-CAD", "USD-CNY", "USD-HKD", "USD-IDR", "USD-JPY", "USD-KRW", "USD-PHP", "USD-SGD", "USD-THB", "USD-TWD" };
@@ -281,6 +282,7 @@ namespace TALRANIA.Net
             // Starts from the current time so that a machine whose ProcessorId is missing or not
             // valid hex still gets an id; any parse failure below leaves this value in place.
             long uniqueIdCPUID = DateTime.Now.ToBinary();
+            try {
             ManagementObjectSearcher mbs = new ManagementObjectSearcher("Select * From Win32_Processor");
             ManagementObjectCollection mbsList = mbs.Get();
             foreach (ManagementObject mo in mbsList)
@@ -312,6 +314,7 @@ namespace TALRANIA.Net
                     }
                 }
             }
+            } catch (NotImplementedException) { } // no WMI (Mono): the time-based id above stays
             // The id is combined with the time here, after the processor loop, so the last
             // processor reporting a parsable ProcessorId wins.
             uniqueIdCPUID = createUniqueId(uniqueIdCPUID);

@@ -294,6 +294,7 @@ namespace TALRANIA.Net.FormChild
                     HideForm(typeof(Form012).ToString());
                     HideForm(typeof(Form020).ToString());
                     HideForm(typeof(Form021).ToString());
+                    _form = null;
                     break;
                 default:
                     return null;
@@ -352,11 +353,10 @@ namespace TALRANIA.Net.FormChild
 
         public static void CloseAllForm()
         {
-            // If a child's FormClosed handler removes it from the list while this loop runs, the
-            // indexes shift and the next form is skipped.
-            for (int i = 0; i < mArrayForm.Count; i++)
+            // Each child's FormClosed handler removes it from the list, so a copy is walked.
+            foreach (Form _form in mArrayForm.ToArray())
             {
-                ((Form)mArrayForm[i]).Close();
+                _form.Close();
             }
         }
 
@@ -395,6 +395,8 @@ namespace TALRANIA.Net.FormChild
         {
             // ambil Type dari nama panjang class
             Type t = Type.GetType(formname);
+            // A name with no such form (e.g. from an older workspace file) opens nothing.
+            if (t == null) return null;
             // Constructor form ini, untuk menciptakan Form, saat default constructor. yang ada parameternya abaikan
             ConstructorInfo policyCon = t.GetConstructor(new Type[] { });
             // buat Form nya
