@@ -56,6 +56,8 @@ namespace TALRANIA.Net.FormChild
             this.Name = "FormMain";
             this.Size = new Size(1024, 768);
             this.WindowState = FormWindowState.Maximized;
+            this.KeyPreview = true;
+            this.KeyDown += new KeyEventHandler(this.FormMain_KeyDown);
             this.Load += new EventHandler(this.FormMain_Load);
             this.FormClosing += new FormClosingEventHandler(this.FormMain_FormClosing);
 
@@ -348,15 +350,17 @@ namespace TALRANIA.Net.FormChild
             PubDisplayForm(Program.GetTag(sender));
         }
 
-        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
+        /// <summary>
+        /// KeyPreview brings the children's keys here first.
+        /// </summary>
+        private void FormMain_KeyDown(object sender, KeyEventArgs e)
         {
             Form child = this.ActiveMdiChild;
-            if (keyData == Keys.Escape && child != null && Array.IndexOf(orderForms, child.Name) >= 0)
+            if (e.KeyCode == Keys.Escape && child != null && Array.IndexOf(orderForms, child.Name) >= 0)
             {
                 child.Close();
-                return true;
+                e.Handled = true;
             }
-            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private ToolStripMenuItem formItem(string text, int formNumber, Image image)

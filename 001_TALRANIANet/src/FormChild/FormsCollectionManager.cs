@@ -179,6 +179,8 @@ namespace TALRANIA.Net.FormChild
                         // form's restore, and the form keeps the bounds set so far. Any other
                         // exception is rethrown.
                         LayoutControl formlay = new LayoutControl(lay.GetData(namelist[i]), namelist[i]);
+                        // Otherwise the form's start position replaces the stored place when it is shown.
+                        _form.StartPosition = FormStartPosition.Manual;
                         _form.Top = Convert.ToInt32(formlay.GetData("Top"), CultureInfo.InvariantCulture);
                         _form.Left = Convert.ToInt32(formlay.GetData("Left"), CultureInfo.InvariantCulture);
                         _form.Height = Convert.ToInt32(formlay.GetData("Height"), CultureInfo.InvariantCulture);

@@ -51,6 +51,14 @@ namespace TALRANIA.Net.Windows.Forms
             lblStatus.Text = "Logging on...";
         }
 
+        /// <summary>
+        /// Enter in the password logs on.
+        /// </summary>
+        private void txtPassword_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Enter) btnOK_Click(sender, e);
+        }
+
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -119,6 +127,7 @@ namespace TALRANIA.Net.Windows.Forms
             this.txtPassword.PasswordChar = '*';
             this.txtPassword.Size = new System.Drawing.Size(180, 20);
             this.txtPassword.TabIndex = 1;
+            this.txtPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPassword_KeyPress);
             // 
             // btnOK
             // 

@@ -104,7 +104,7 @@ namespace TALRANIA.Net.Windows.Forms
             this.chkUseUdp.Name = "chkUseUdp";
             this.chkUseUdp.Size = new System.Drawing.Size(134, 20);
             this.chkUseUdp.TabIndex = 3;
-            this.chkUseUdp.Text = "Find servers by UDP";
+            this.chkUseUdp.Text = "Use UDP";
             // 
             // lblConnectionCount
             // 

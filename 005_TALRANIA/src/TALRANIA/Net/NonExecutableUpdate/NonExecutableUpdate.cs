@@ -76,6 +76,7 @@ namespace TALRANIA.Net.NonExecutableUpdate
             updateLayout(Resources.StockPosition_gxl, "StockPosition.gxl");
             updateLayout(Resources.StockView_gxl, "StockView.gxl");
             updateLayout(Resources.TotVolByPrice_gxl, "TotVolByPrice.gxl");
+            updateLayout(Resources.Top20_gxl, "Top20.gxl");
             updateLayout(Resources.Top20VolRG_Stock_gxl, "Top20VolRG_Stock.gxl");
             updateLayout(Resources.Top20ValRG_Stock_gxl, "Top20ValRG_Stock.gxl");
             updateLayout(Resources.Top20ActRG_Stock_gxl, "Top20ActRG_Stock.gxl");
@@ -106,12 +107,12 @@ namespace TALRANIA.Net.NonExecutableUpdate
             updateTemps(Resources.IDXIndex_XML, "IDXIndex.XML");
             updateTemps(Resources.Forex_XML, "Forex.XML");
             updateTemps(Resources.Regional_XML, "Regional.XML");
-            updateTemps(Resources.Workspace1_XML, "workspace1.xml");
-            updateTemps(Resources.Workspace2_XML, "workspace2.xml");
-            updateTemps(Resources.Workspace3_XML, "workspace3.xml");
-            updateTemps(Resources.Workspace4_XML, "workspace4.xml");
-            updateTemps(Resources.Workspace5_XML, "workspace5.xml");
-            updateTemps(Resources.Workspace6_XML, "workspace6.xml");
+            updateTemps(Resources.Workspace1_XML, "Workspace1.XML");
+            updateTemps(Resources.Workspace2_XML, "Workspace2.XML");
+            updateTemps(Resources.Workspace3_XML, "Workspace3.XML");
+            updateTemps(Resources.Workspace4_XML, "Workspace4.XML");
+            updateTemps(Resources.Workspace5_XML, "Workspace5.XML");
+            updateTemps(Resources.Workspace6_XML, "Workspace6.XML");
 
             // Clears every remaining cached layout; a missing Layouts folder throws and is
             // ignored.
