@@ -628,7 +628,7 @@ namespace TALRANIA.ProtocolFraming.RemoteTrading
     }
 
     /// <summary>
-    /// A message pushed by the server; its text is in Fields.
+    /// A message pushed by the server: when, from whom and its text.
     /// </summary>
     public class RTMessageData : RTData
     {
@@ -636,12 +636,30 @@ namespace TALRANIA.ProtocolFraming.RemoteTrading
             : base(source)
         {
             PacketType = Convert.ToString((int)EnumRemoteTradingFrame.Message, CultureInfo.InvariantCulture);
-            AssertFieldCount(0);
+            AssertFieldCount(3);
         }
 
         public RTMessageData()
-            : base(0, EnumRemoteTradingFrame.Message)
+            : base(3, EnumRemoteTradingFrame.Message)
         {
+        }
+
+        public String Time
+        {
+            get { return Fields[0]; }
+            set { Fields[0] = value; }
+        }
+
+        public String From
+        {
+            get { return Fields[1]; }
+            set { Fields[1] = value; }
+        }
+
+        public String Text
+        {
+            get { return Fields[2]; }
+            set { Fields[2] = value; }
         }
     }
 
