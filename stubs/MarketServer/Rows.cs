@@ -71,7 +71,7 @@ namespace MarketServer
     {
       List<RTAllStockData> rows = Stocks.Select(s => new RTAllStockData
       {
-        StockId = s.Code, StockName = s.Row["Name"], StockType = "ORDI", LotInShare = s.Lot.ToString(Inv), CurrencyId = "IDR",
+        StockId = s.Code, StockName = s.Row["Name"], StockType = "RG", LotInShare = s.Lot.ToString(Inv), CurrencyId = "IDR",
         ClosePrice = Int(s.Prev), Liquidity = Flag(s.Memberships.Contains("LQ45")), Haircut = s.Row["Haircut"],
         MinimumStep = Int(Tick(s.Prev)), SuspendBuy = "0", SuspendSell = "0", VersionRevision = Revision.ToString(Inv),
         MarginHaircut = s.Row["Haircut"], StockCategory = s.Row["Sector"], MarketId = "BEJ", Status = "A",
