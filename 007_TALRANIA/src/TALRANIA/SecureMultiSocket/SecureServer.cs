@@ -202,11 +202,13 @@ namespace TALRANIA.SecureMultiSocket
         clientSocket.OnConnected += new EventHandler<ConnectedEventArgs>(sss_OnConnected);
         clientSocket.OnDisconnected += new EventHandler<DisconnectedEventArgs>(sss_OnDisconnected);
 
-        clientSocket.AddSocket(sockArrived);
         // The session is stored before OnNewClient is raised, so handlers already find it in
         // Clients and through GetClientOf.
         ServerSockets.Add(clientSocket);
         InvokeOnNewClient(this, new NewClientEventArgs(clientSocket));
+        // The socket is added once the handlers of OnNewClient are attached, so the frames the
+        // client sends right after its IDN reach them.
+        clientSocket.AddSocket(sockArrived);
       }
       else
       {
