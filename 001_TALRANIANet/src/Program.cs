@@ -658,6 +658,9 @@ namespace TALRANIA.Net
             // around DoEvents in the state loops instead of showing the default Windows Forms
             // dialog.
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+            // Mono ignores the mode and hands the exception to ThreadException (without a handler
+            // it ends the program); thrown on from there it reaches the same try/catch blocks.
+            Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.Exception).Throw(); };
 
             bool goOn = true;
 

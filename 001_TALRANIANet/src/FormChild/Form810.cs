@@ -1,17 +1,13 @@
-using System.Windows.Forms;
-
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Research (form 810). Its screen comes with its own issue.
+    /// Research (form 810): the page Research of the intraday web address.
     /// </summary>
-    public class Form810 : Form
+    public class Form810 : BaseFormWeb
     {
         public Form810()
+            : base("810", "Research", "Research")
         {
-            this.Name = "Form810";
-            this.Tag = "810";
-            this.Text = "Research";
         }
     }
 }

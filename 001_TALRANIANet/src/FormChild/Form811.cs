@@ -1,17 +1,13 @@
-using System.Windows.Forms;
-
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Help (form 811). Its screen comes with its own issue.
+    /// Help (form 811): the page Help of the intraday web address.
     /// </summary>
-    public class Form811 : Form
+    public class Form811 : BaseFormWeb
     {
         public Form811()
+            : base("811", "Help", "Help")
         {
-            this.Name = "Form811";
-            this.Tag = "811";
-            this.Text = "Help";
         }
     }
 }

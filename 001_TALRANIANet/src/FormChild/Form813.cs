@@ -1,17 +1,13 @@
-using System.Windows.Forms;
-
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Web Report (form 813). Its screen comes with its own issue.
+    /// Web Report (form 813): the page WebReport of the intraday web address.
     /// </summary>
-    public class Form813 : Form
+    public class Form813 : BaseFormWeb
     {
         public Form813()
+            : base("813", "Web Report", "WebReport")
         {
-            this.Name = "Form813";
-            this.Tag = "813";
-            this.Text = "Web Report";
         }
     }
 }
