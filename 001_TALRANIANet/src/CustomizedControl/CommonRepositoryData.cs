@@ -444,6 +444,10 @@ namespace TALRANIA.Net.CustomizedControl
 
             double lnLimitAmount = 0 - Deposit - AC - SellValue + BuyValue + InterestValue;
 
+            // The liquidity scaled by StockMargin is kept here, so the repository's value stays
+            // as given and a second call gives the same result.
+            double lnLiquidityValue = LiquidityValue;
+
             if (BuyApproveMethod == 0)
             {
                 _BuyApproveVal = 999999999999;
@@ -473,12 +477,10 @@ namespace TALRANIA.Net.CustomizedControl
                 }
                 if (StockMargin != 0)
                 {
-                    // Here, and in the margin branch, this writes the scaled value back to
-                    // RepositoryData.LiquidityValue, so a second call scales it again.
-                    LiquidityValue = LiquidityValue * (LiquidityValue < 0 ? 1 : StockMargin);
+                    lnLiquidityValue = lnLiquidityValue * (lnLiquidityValue < 0 ? 1 : StockMargin);
                 }
                 _BuyApproveVal = lnClientFund +
-                       LiquidityValue -
+                       lnLiquidityValue -
                        BidValue;
                 // A small positive result is raised to MinimumCreditLimit minus the bid, and a
                 // large one is cut to MaximumCreditLimit minus the bid. Zero or negative results
@@ -515,14 +517,14 @@ namespace TALRANIA.Net.CustomizedControl
                 }
                 if (StockMargin != 0)
                 {
-                    LiquidityValue = LiquidityValue * (LiquidityValue < 0 ? 1 : StockMargin);
+                    lnLiquidityValue = lnLiquidityValue * (lnLiquidityValue < 0 ? 1 : StockMargin);
                 }
 
                 // With no liquidity, a debt or an exactly zero amount counts as a ratio of 1, and
                 // a surplus counts as 0.
-                if (LiquidityValue != 0)
+                if (lnLiquidityValue != 0)
                 {
-                    debtRatio = lnLimitAmount / LiquidityValue;
+                    debtRatio = lnLimitAmount / lnLiquidityValue;
                 }
                 else
                 {
@@ -532,28 +534,28 @@ namespace TALRANIA.Net.CustomizedControl
                         debtRatio = 1;
                     }
                 }
-                // These two branches set a negative result, but the check below always overwrites
-                // _BuyApproveVal with a value of at least 0.
+                // These two branches give a negative result at once, so the check below, which
+                // gives at least 0, does not overwrite it.
                 if (lnLimitAmount > CreditLimit)
                 {
                     //Limit Exceed
-                    _BuyApproveVal = -1 * BidValue;
+                    return -1 * BidValue;
                 }
                 else if (debtRatio > MarginRatio)
                 {
                     // Debt Ratio Exceed
-                    _BuyApproveVal = -1 * BidValue;
+                    return -1 * BidValue;
                 }
                 else if ((1 - MarginRatio) == 0)
                 {
-                    margcashlimit = (LiquidityValue * MarginRatio - lnLimitAmount);
+                    margcashlimit = (lnLiquidityValue * MarginRatio - lnLimitAmount);
                 }
                 else
                 {
                     // Cash headroom under the margin ratio. For example, with liquidity 1000,
                     // ratio 0.5 and debt 200: (500-200)/0.5 = 600. When the ratio is 1, the
                     // divisor is skipped.
-                    margcashlimit = (LiquidityValue * MarginRatio - lnLimitAmount) / (1 - MarginRatio);
+                    margcashlimit = (lnLiquidityValue * MarginRatio - lnLimitAmount) / (1 - MarginRatio);
                 }
 
                 // The result is the smaller of the credit headroom and the margin headroom, minus
