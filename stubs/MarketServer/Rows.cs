@@ -102,17 +102,18 @@ namespace MarketServer
       {
         ClientId = c["ClientId"], ClientName = c["ClientName"], ClientType = c["ClientType"], Nationality = c["Nationality"],
         Afiliated = "0", OfficeId = c["OfficeId"], SalesId = ServedBy(c["ClientId"], "sales"), Void = "0", Suspend = "0",
-        CreditLimit = c["TradeLimit"], MaxCreditLimit = c["TradeLimit"], MinCreditLimit = "0", CashMargin = c["Cash"],
-        NoApprove = "0", SuspendBuy = "0", SuspendSell = "0", DealerId = ServedBy(c["ClientId"], "dealer"),
+        CreditLimit = c["TradeLimit"], MaxCreditLimit = c["TradeLimit"], MinCreditLimit = "0", ClientCategory = c["Category"],
+        CashMargin = c["CashMargin"], StockMargin = c["StockMargin"], MarginRatio = c["MarginRatio"], TopUpRatio = c["TopUpRatio"],
+        ForceSellRatio = c["ForceSellRatio"], BuyApproveMethod = c["BuyApprove"], NoApprove = "0", SuspendBuy = "0", SuspendSell = "0", DealerId = ServedBy(c["ClientId"], "dealer"),
         ControllerId = ServedBy(c["ClientId"], "controller"), Phone = c["Phone"], Email = c["Email"]
       }).ToList();
       return Numbered(rows, (r, n, count) => r.RecordCount = count).Cast<RTData>().ToList();
     }
 
     /// <summary>
-    /// Cash rows: the seed cash as deposit; today's bought and sold values (payable and
-    /// receivable at settlement), the open buy and sell orders' values, the cash after
-    /// settlement and the trade limit left.
+    /// Cash rows: the seed cash as deposit (AC, other cash, is none); today's bought and sold
+    /// values (payable and receivable at settlement), the open buy and sell orders' values and
+    /// the trade limit left. The terminal figures the cash after settlement itself.
     /// </summary>
     public List<RTData> CashRows(IEnumerable<string> clientIds)
     {
@@ -123,7 +124,7 @@ namespace MarketServer
         return new RTClientCashData
         {
           Date = Today, ClientId = id, CurrencyId = "IDR", CurrencyRate = "1", Deposit = c["Cash"],
-          AC = Int(c.N("Cash") - buy + sell), AR = Int(buy), AP = Int(sell), Buy = Int(buy), Sell = Int(sell),
+          AC = "0", AR = Int(buy), AP = Int(sell), Buy = Int(buy), Sell = Int(sell),
           Bid = Int(OpenOrdersOf(id, "B", null).Sum(o => o.OpenLot * o.LotSize * o.Price)),
           Offer = Int(OpenOrdersOf(id, "S", null).Sum(o => o.OpenLot * o.LotSize * o.Price)),
           Interest = "0", TradeLimit = Int(LimitLeft(id, null)), BeginBuy = "0", BeginSell = "0"
