@@ -375,6 +375,9 @@ namespace TALRANIA.Net
             makeSureTempsContent("Workspace4.XML");
             makeSureTempsContent("Workspace5.XML");
             makeSureTempsContent("Workspace6.XML");
+            // The forex codes Form802 subscribes: the Forex table is kept in this file.
+            if (System.IO.File.Exists(Program.TempsPath + "Forex.XML"))
+                DSetTALRANIA.Forex.ReadXml(Program.TempsPath + "Forex.XML");
 
             makeSureLayoutsContent(AppConfig.AllOrder_FileSetting);
             makeSureLayoutsContent(AppConfig.LiveOrder_FileSetting);
@@ -425,6 +428,8 @@ namespace TALRANIA.Net
             makeSureLayoutsContent(AppConfig.IndexDetail_FileSetting);
             makeSureLayoutsContent(AppConfig.Forex_FileSetting);
             makeSureLayoutsContent(AppConfig.Regional_FileSetting);
+            makeSureLayoutsContent("SpecialNotation.gxl");
+            makeSureLayoutsContent("Watchlist.gxl");
 
         }
 

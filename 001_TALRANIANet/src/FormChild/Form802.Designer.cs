@@ -79,6 +79,7 @@ namespace TALRANIA.Net.FormChild
             this.Text = "Foreign Exchange";
             this.Load += new System.EventHandler(this.frm802_Load);
             this.Activated += new System.EventHandler(this.frm802_Activated);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm802_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.DSetIndex)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.s21DSet1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DSetForex)).EndInit();

@@ -87,6 +87,7 @@ namespace TALRANIA.Net.FormChild
             this.Text = "All Brokers";
             this.Load += new System.EventHandler(this.frm805_Load);
             this.Activated += new System.EventHandler(this.frm805_Activated);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm805_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.grdxAllBrokers)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.s21DSet1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DSetQuote)).EndInit();

@@ -100,6 +100,8 @@ namespace TALRANIA.Net.NonExecutableUpdate
             updateLayout(Resources.RegionalIndex_gxl, "RegionalIndex.gxl");
             updateLayout(Resources.IndexView_gxl, "IndexView.gxl");
             updateLayout(Resources.JSXIndexDetail_gxl, "JSXIndexDetail.gxl");
+            updateLayout(Resources.SpecialNotation_gxl, "SpecialNotation.gxl");
+            updateLayout(Resources.Watchlist_gxl, "Watchlist.gxl");
 
             updateTemps(Resources.match_WAV, "Match.wav");
             updateTemps(Resources.Broker_XML, "Broker.XML");

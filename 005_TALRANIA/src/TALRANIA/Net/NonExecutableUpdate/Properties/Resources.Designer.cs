@@ -393,6 +393,16 @@ namespace TALRANIA.Net.NonExecutableUpdate.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Byte[].
         /// </summary>
+        internal static byte[] SpecialNotation_gxl {
+            get {
+                object obj = ResourceManager.GetObject("SpecialNotation_gxl", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
         internal static byte[] Stock_XML {
             get {
                 object obj = ResourceManager.GetObject("Stock_XML", resourceCulture);
@@ -646,6 +656,16 @@ namespace TALRANIA.Net.NonExecutableUpdate.Properties {
         internal static byte[] TradeListIntraday_gxl {
             get {
                 object obj = ResourceManager.GetObject("TradeListIntraday_gxl", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        internal static byte[] Watchlist_gxl {
+            get {
+                object obj = ResourceManager.GetObject("Watchlist_gxl", resourceCulture);
                 return ((byte[])(obj));
             }
         }
