@@ -606,6 +606,8 @@ namespace MarketServer
         add(64, Int(q.Volume));
         add(65, Int(q.Value));
         add(70, Int(q.Frequency));
+        // The Top-20 broker windows show value as average price times volume.
+        add(116, Dec(q.Volume == 0 ? 0 : q.Value / q.Volume));
       }
       else
       {

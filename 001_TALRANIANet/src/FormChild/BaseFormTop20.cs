@@ -598,7 +598,7 @@ namespace TALRANIA.Net.FormChild
 				
                 Janus.Windows.GridEX.GridEXRow ro;
 
-                if (grdxTop20.GridEXObject.RowCount < i + 2)
+                if (grdxTop20.GridEXObject.RowCount < i + 1)
                 {
                     ro = grdxTop20.GridEXObject.AddItem();
                 }

@@ -226,6 +226,7 @@ namespace TALRANIA.Net.FormChild
 			{
 				drw = this.dsTop20Grid.Top20.NewTop20Row();
 				drt = (Data.S21DSet.Top20Row)Program.DSetTALRANIA.Top20.Rows[j];
+				if (drt.Top20Type != Convert.ToChar(64 + cmbTop20.SelectedIndex).ToString()) continue;
 				drw.Rank = drt.Rank;
 				drw.StockCode = drt.StockCode;
 				this.dsTop20Grid.Top20.AddTop20Row(drw);
