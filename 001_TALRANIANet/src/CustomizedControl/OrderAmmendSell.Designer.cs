@@ -1032,6 +1032,7 @@ namespace TALRANIA.Net.CustomizedControl {
             // tmrTransferData
             // 
             this.tmrTransferData.Interval = 1000;
+            this.tmrTransferData.Tick += new System.EventHandler(this.tmrTransferData_Tick);
             // 
             // OrderAmmendSell
             // 

@@ -92,7 +92,7 @@ namespace TALRANIA.Net.CustomizedControl {
                     MarketId = CurrOrder.MarketID,
                     BoardId = txtBoardAS.Text,
                     BrokerId = txtCounterpartAS.Text,
-                    BuySell = "S",
+                    BuySell = currentBuySell,
                     OrderType = "LO",
                     OrderExpire = StrExpiryAS,
                     ExpireTime = _ammendS.ExpireTime,
@@ -186,7 +186,8 @@ namespace TALRANIA.Net.CustomizedControl {
                 return;
             }
 
-            if (Convert.ToDouble(txtVolumeNewAS.Text, CultureInfo.InvariantCulture) > Convert.ToDouble(txtStockBalanceNewAS.Text, CultureInfo.InvariantCulture)) {
+            // Only a sell can go short; a buy amend (Form011) skips the balance check.
+            if (currentBuySell == "S" && Convert.ToDouble(txtVolumeNewAS.Text, CultureInfo.InvariantCulture) > Convert.ToDouble(txtStockBalanceNewAS.Text, CultureInfo.InvariantCulture)) {
                 var usrRow = (TALRANIA.Net.Data.S21DSet.RTUserRow[])Program.DSetTALRANIA.RTUser.Select("UserID = '" +
                                                                        Program.DSetTALRANIA.LoginData.UserId + "'");
                 controller = usrRow[0].AsController;
@@ -309,7 +310,7 @@ namespace TALRANIA.Net.CustomizedControl {
         /// "1" gives today at 16:00:00 and "S" gives today at 12:00:00, both as MM/dd/yyyy
         /// HH:mm:ss. Any other code, including "G" or an empty one, gives the fixed far date.
         /// </summary>
-        private static string GetExpireTime(string StrDateExp) {
+        internal static string GetExpireTime(string StrDateExp) {
 
             var strTemp = "";
             switch (StrDateExp) {
@@ -377,6 +378,8 @@ namespace TALRANIA.Net.CustomizedControl {
             if (currOrder == null) {
                 return;
             }
+            // The amend keeps the order's side: "S" here in Form012, "B" in Form011.
+            currentBuySell = currOrder.BuySell;
             txtBoardAS.Text = currOrder.BoardID;
             txtStockIDAS.Text = currOrder.StockID;
             txtPriceAS.Text = currOrder.OrderPrice;
@@ -483,7 +486,7 @@ namespace TALRANIA.Net.CustomizedControl {
             }
         }
 
-        private static void Show_Warming_Message_Box(string message) {
+        internal static void Show_Warming_Message_Box(string message) {
             MessageBox.Show(message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                             MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
         }
@@ -528,6 +531,7 @@ namespace TALRANIA.Net.CustomizedControl {
         private readonly RemoteTradingFraming _RTframing = new RemoteTradingFraming();
         private string lastStockId;
         private string currentOrderID;
+        private string currentBuySell;
         private string lastChg = "";
         Color[] alertColor = new Color[]{Color.White, Color.LightYellow, Color.LightYellow,
 					Color.LightYellow, Color.Yellow, Color.Gold, Color.Orange, Color.DarkOrange, Color.Red};

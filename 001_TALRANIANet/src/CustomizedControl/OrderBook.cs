@@ -399,7 +399,8 @@ namespace TALRANIA.Net.CustomizedControl
             // Single quotes in the stock code are doubled so the DataTable filter expression stays
             // a valid string literal; a null code filters on the empty string.
             S21DSet.OrderBookRow[] rows = (S21DSet.OrderBookRow[])Program.DSetTALRANIA.OrderBook.Select("StockCode='" + (StockCode ?? "").Replace("'", "''") + "'");
-            if ((null != rows) && (rows.Length > 0))
+            // A book emptied since the last pass still runs, to empty the rows shown.
+            if ((null != rows) && (rows.Length > 0 || gridEXAdvOrderBook.GridEXObject.RowCount > 0))
             {
                 double PivotPriceSet = 0;
                 var quoterow = Program.DSetTALRANIA.Quote.FindByCode(StockCode);
@@ -439,8 +440,7 @@ namespace TALRANIA.Net.CustomizedControl
 
                 int maxSum = (bidordbook.Count > offerordbook.Count) ? bidordbook.Count : offerordbook.Count;
                 // The grid never shrinks here: with 3 bids, 5 offers and 4 existing rows, maxSum
-                // is 5 and one row is added. Rows past the new data keep their earlier bid and
-                // offer cells.
+                // is 5 and one row is added. A side's cells past its new levels are emptied below.
                 if (maxSum < gridEXAdvOrderBook.GridEXObject.RowCount) { maxSum = gridEXAdvOrderBook.GridEXObject.RowCount; }
 
                 // The data source and every column are made unbound before rows are added or
@@ -464,8 +464,8 @@ namespace TALRANIA.Net.CustomizedControl
                     { row = gridEXAdvOrderBook.GridEXObject.GetRow(i); }
                     row.BeginEdit();
 
-                    // Each side's cells are written only while that side still has an entry at
-                    // this index, but PivotPrice is written on every row.
+                    // Each side's cells take that side's entry at this index, or are emptied when it
+                    // has none; PivotPrice is written on every row.
                     if (bidordbook.Count > i)
                     {
                         row.Cells["BidNumber"].Value = bidordbook[i].Freq;
@@ -473,6 +473,11 @@ namespace TALRANIA.Net.CustomizedControl
                         row.Cells["BidPrice"].Value = bidordbook[i].Price.ToString("N0");
                         row.Cells["BidPriceFix"].Value = bidordbook[i].Price;
                         _lastblot += bidordbook[i].Lot;
+                    }
+                    else
+                    {
+                        // A level the book no longer has is emptied, as a row never filled.
+                        row.Cells["BidNumber"].Value = row.Cells["BidLot"].Value = row.Cells["BidPrice"].Value = row.Cells["BidPriceFix"].Value = null;
                     }
                     if (offerordbook.Count > i)
                     {
@@ -482,13 +487,17 @@ namespace TALRANIA.Net.CustomizedControl
                         row.Cells["OfferNumber"].Value = offerordbook[i].Freq;
                         _lastolot += offerordbook[i].Lot;
                     }
+                    else
+                    {
+                        row.Cells["OfferPriceFix"].Value = row.Cells["OfferPrice"].Value = row.Cells["OfferLot"].Value = row.Cells["OfferNumber"].Value = null;
+                    }
                     row.Cells["PivotPrice"].Value = PivotPriceSet;
 
                     row.EndEdit();
                 }
 
-                // The totals are the lots written in this pass. When the stock has no order book
-                // rows, the grid and both totals are left as they were.
+                // The totals are the lots written in this pass. When neither the stock's book nor
+                // the grid has rows, both totals are left as they were.
                 Program._totalBLot = _lastblot;
                 Program._totalOLot = _lastolot;
             }

@@ -98,6 +98,8 @@ namespace TALRANIA.Net.CustomizedControl
             this.chkAll.Size = new System.Drawing.Size(15, 14);
             this.chkAll.TabIndex = 25;
             this.chkAll.UseVisualStyleBackColor = true;
+            this.chkAll.CheckedChanged += new System.EventHandler(this.chkAll_CheckedChanged);
+            this.chkAll.KeyDown += new System.Windows.Forms.KeyEventHandler(this.chkAll_KeyDown);
             // 
             // OrderSend
             // 

@@ -241,7 +241,9 @@ namespace TALRANIA.Net.CustomizedControl
             
             List<RTData> _RTList = new List<RTData>();
 
-            for (int i = 0; i < grdxOrderListWithdraw.RowCount; ++i)
+            // Walked from the last row, so a row the grid drops when it refilters on its unticking
+            // moves no row still to come.
+            for (int i = grdxOrderListWithdraw.RowCount - 1; i >= 0; --i)
             {
                 gX = grdxOrderListWithdraw.GetRow(i);
                 if (gX.RowType == RowType.Record)

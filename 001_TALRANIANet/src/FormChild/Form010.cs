@@ -1,17 +1,12 @@
-using System.Windows.Forms;
-
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Sell (form 010). Its screen comes with its own issue.
+    /// Sell (form 010): Form009's window for a new sell order.
     /// </summary>
-    public class Form010 : Form
+    public class Form010 : Form009
     {
-        public Form010()
+        public Form010() : base("S", "010", "Sell")
         {
-            this.Name = "Form010";
-            this.Tag = "010";
-            this.Text = "Sell";
         }
     }
 }

@@ -1,11 +1,10 @@
-using System.Windows.Forms;
-
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Order Amend Buy (form 011). Its screen comes with its own issue.
+    /// Amend Buy (form 011): Form012's dialog for a buy order. OrderAmmendSell keeps the side of
+    /// the order it amends (Program.OrderId, chosen in Form200), and tag 11 amends it.
     /// </summary>
-    public class Form011 : Form
+    public class Form011 : Form012
     {
         public Form011()
         {

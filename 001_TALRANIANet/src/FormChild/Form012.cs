@@ -94,7 +94,7 @@ namespace TALRANIA.Net.FormChild
         #endregion
         #region IFormHandleShortcut Members
 
-        public bool MenuItemClick(object sender, EventArgs e) { return false; }
+        public bool MenuItemClick(object sender, EventArgs e) { return mnuitemAmmendB_Click(sender, e); }
 
         /// <summary>
         ///     Key shortcut
