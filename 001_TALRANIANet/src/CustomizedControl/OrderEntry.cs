@@ -165,7 +165,7 @@ namespace TALRANIA.Net.CustomizedControl
 
         private readonly RemoteTradingFraming _RTframing = new RemoteTradingFraming();
         private string lastStockId;
-        private string lastClientId;
+        private string lastHolding;
 
         public OrderEntry()
         {
@@ -233,8 +233,8 @@ namespace TALRANIA.Net.CustomizedControl
 
         /// <summary>
         /// Follows the stock and client typed: subscribes the stock's quote and book (the bare code
-        /// on board RG, code and board elsewhere), asks the client's stock balances, and redraws
-        /// the book and the balance of the stock.
+        /// on board RG, code and board elsewhere), asks the client's stock balances for each client
+        /// and stock chosen, and redraws the book and the balance of the stock.
         /// </summary>
         private void tmrRefresh_Tick(object sender, EventArgs e)
         {
@@ -250,11 +250,11 @@ namespace TALRANIA.Net.CustomizedControl
                 cOrderBook.ClearData();
                 cOrderBook.StockCode = code;
             }
-            if (cboClientID.Text != lastClientId && Program.DSetTALRANIA.Client.FindByClientID(cboClientID.Text) != null)
+            if (cboClientID.Text + " " + cboStockID.Text != lastHolding && Program.DSetTALRANIA.Client.FindByClientID(cboClientID.Text) != null)
             {
-                lastClientId = cboClientID.Text;
-                Program.RTradeComm.RequestClientPortfolioDetail(DateTime.Today, lastClientId);
-                grdxClientStock.RootTable.FilterCondition = new GridEXFilterCondition(grdxClientStock.RootTable.Columns["ClientID"], ConditionOperator.Equal, lastClientId);
+                lastHolding = cboClientID.Text + " " + cboStockID.Text;
+                Program.RTradeComm.RequestClientPortfolioDetail(DateTime.Today, cboClientID.Text);
+                grdxClientStock.RootTable.FilterCondition = new GridEXFilterCondition(grdxClientStock.RootTable.Columns["ClientID"], ConditionOperator.Equal, cboClientID.Text);
             }
             cOrderBook.DisplayData();
             txtBalance.Value = StockBalance();
