@@ -39,6 +39,7 @@ namespace TALRANIA.Tests
       int marketPort = SocketPair.FreePort(), webPort = SocketPair.FreePort();
       Process server = StartServer(marketPort, webPort);
       var client = new SecureClientSocket(1, false, false);
+      SubscribtionSemaphore.Clear();
       try
       {
         Program.AllComm = client;
@@ -60,7 +61,7 @@ namespace TALRANIA.Tests
 
         Program.RTradeComm.RequestAllBoard();
         Program.RTradeComm.RequestAllStock(0);
-        SocketPair.WaitFor(() => pump() && data.Board.Rows.Count == 3 && data.Stock.Rows.Count == 8);
+        SocketPair.WaitFor(() => pump() && data.Board.Rows.Count == 3 && data.TotalSendStock > 0 && data.ProgressSendStock == data.TotalSendStock && data.Stock.Rows.Count == data.TotalSendStock);
 
         Program.IqpInfoComm.InterestingOnQuote("BMRT");
         SocketPair.WaitFor(() => pump() && data.Quote.FindByCode("BMRT") != null && data.Quote.FindByCode("BMRT").ClosePrice == 9000);

@@ -56,7 +56,7 @@ namespace TALRANIA.Tests
       Program.RTradeComm.RequestAllBoard();
       Program.RTradeComm.RequestAllStock(0);
       Program.RTradeComm.RequestAllClient("dlr01");
-      Pump(() => Program.DSetTALRANIA.Client.Rows.Count == 2 && Program.DSetTALRANIA.Stock.Rows.Count == 8 && Program.DSetTALRANIA.LoginData.UserId == "dlr01");
+      Pump(() => Program.DSetTALRANIA.Client.Rows.Count == 2 && Program.DSetTALRANIA.TotalSendStock > 0 && Program.DSetTALRANIA.Stock.Rows.Count == Program.DSetTALRANIA.TotalSendStock && Program.DSetTALRANIA.LoginData.UserId == "dlr01");
       SentUpToHere(EnumRemoteTradingFrame.LogOn);
     }
 

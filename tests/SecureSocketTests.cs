@@ -23,6 +23,8 @@ namespace TALRANIA.Tests
 
     public SocketPair()
     {
+      // A fresh client holds no subscriptions; the program keeps them in one static list.
+      TALRANIA.Net.Communication.SubscribtionSemaphore.Clear();
       Server = new SecureServer(IPAddress.Loopback, Port);
       Server.OnNewClient += (s, e) =>
       {
