@@ -1,10 +1,13 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using AxSTOCKCHARTXLib;
 using STOCKCHARTXLib;
+using TALRANIA.Net;
 using TALRANIA.Net.CustomizedControl;
 using TALRANIA.Net.CustomizedControl.StockChartX;
+using TALRANIA.Net.FormChild;
 using Xunit;
 
 namespace TALRANIA.Tests
@@ -64,21 +67,26 @@ namespace TALRANIA.Tests
     }
 
     [Fact]
-    public void IntradayChartFillsFromMinuteBarsAndFromAnEmptyReply()
+    public void TheOneDayChartFillsFromMinuteBarsAndFromAnEmptyReply()
     {
-      IntradayChart intraday = new IntradayChart();
+      Form302 form = new Form302();
+      IntradayChart intraday = (IntradayChart)form.Controls["chart1"];
       AxStockChartX chart = (AxStockChartX)intraday.Controls[0];
-      S21ChartData minutes = new S21ChartData { StockId = "BBCA" };
-      minutes.Bars.Add(new S21ChartData.Bar { Stamp = DateTime.Today.AddHours(9), Close = 100 });
-      minutes.Bars.Add(new S21ChartData.Bar { Stamp = DateTime.Today.AddHours(9).AddMinutes(1), Close = 102 });
-
-      intraday.SetChartData(minutes);
+      FieldInfo stock = typeof(Form302).GetField("lastStockID", BindingFlags.NonPublic | BindingFlags.Instance);
+      MethodInfo result = typeof(Form302).GetMethod("Result", BindingFlags.NonPublic | BindingFlags.Instance);
+      stock.SetValue(form, "BBCA");
+      // The web service's minute bars; a bar with no close is dropped.
+      result.Invoke(form, new object[] { new[] {
+        new Intraday.MinuteOHLC { AtHour = 9, Close = 100 }, new Intraday.MinuteOHLC { AtHour = 9, AtMinute = 1 },
+        new Intraday.MinuteOHLC { AtHour = 9, AtMinute = 2, Close = 102 } } });
       Assert.Equal(new double[] { 100, 102 }, Values(chart, "BBCA", 1, 2));
       Assert.Equal(102, intraday.GetLastPrice());
 
-      intraday.SetChartData(new S21ChartData { StockId = "TLKM" });
+      stock.SetValue(form, "TLKM");
+      result.Invoke(form, new object[] { new Intraday.MinuteOHLC[0] });
       Assert.Equal("TLKM", chart.get_SeriesName(0));
       Assert.Equal(0, intraday.GetLastPrice());
+      form.Dispose();
     }
 
     [Fact]

@@ -96,6 +96,9 @@ namespace TALRANIA.Tests
     public void FormsOpenByNumberSingletonsAreReusedAndAWorkspaceComesBack()
     {
       Program.DSetTALRANIA = new S21DSet();
+      // Form301 lists the main window's stocks in a layout of its own.
+      Program.AppFrmMain = new FormMain();
+      Program.LayoutsPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Layouts") + Path.DirectorySeparatorChar;
       string file = Path.Combine(Path.GetTempPath(), "workspace-" + Guid.NewGuid().ToString("N") + ".XML");
       using (var main = new Form { IsMdiContainer = true })
       {

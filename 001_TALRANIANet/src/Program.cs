@@ -787,6 +787,7 @@ namespace TALRANIA.Net
                                     // book updates before the command replies that follow them.
                                     Program.DSetTALRANIA.ProcessQueueQuote();
                                     Program.DSetTALRANIA.ProcessQueueTrade();
+                                    Program.DSetTALRANIA.ProcessQueueOrder();
                                     Program.DSetTALRANIA.ProcessQueueBestQuoteOrderBook();
                                     Program.DSetTALRANIA.ProcessQueueTop20();
                                     Program.DSetTALRANIA.ProcessCommandRT();

@@ -106,6 +106,17 @@ namespace TALRANIA.Net.Data {
         public event global::System.EventHandler<global::System.EventArgs> OnTop20DataChanged;
         
         /// <summary>
+        /// Raised by ProcessQueueTrade for each live trade, with its frame (the live trade window).
+        /// </summary>
+        public event global::System.EventHandler<TradeEventArgs> OnLiveTrade;
+        
+        /// <summary>
+        /// Raised by ProcessQueueOrder for each live order line, with its frame (the live order
+        /// window).
+        /// </summary>
+        public event global::System.EventHandler<OrderEventArgs> OnLiveOrder;
+        
+        /// <summary>
         /// The user and terminal of the accepted logon; empty strings until then.
         /// </summary>
         public RTLogOnData LoginData {
@@ -263,7 +274,7 @@ namespace TALRANIA.Net.Data {
         }
         
         /// <summary>
-        /// Live orders are queued, but nothing in the program drains this queue.
+        /// Live orders wait here for ProcessQueueOrder.
         /// </summary>
         public void PushQueueOrder(IFramingData data) {
             Enqueue(this._QOrder, data);
@@ -309,7 +320,8 @@ namespace TALRANIA.Net.Data {
         
         /// <summary>
         /// A live trade is the stock's last trade: its price and volume go to the Quote row as
-        /// quote fields 56 (LastTradedPrice) and 90 (LastTradedVolume).
+        /// quote fields 56 (LastTradedPrice) and 90 (LastTradedVolume); OnLiveTrade then carries the
+        /// frame itself.
         /// </summary>
         public void ProcessQueueTrade() {
             TradeFrameData data;
@@ -321,9 +333,26 @@ namespace TALRANIA.Net.Data {
                 quote.QuoteData.Add(new QuoteUnitData { FieldId = "56", FieldValue = data.TradeData.Price });
                 quote.QuoteData.Add(new QuoteUnitData { FieldId = "90", FieldValue = data.TradeData.Volume });
                 this.UpdateDataQuote(quote);
+                if (this.OnLiveTrade != null) {
+                    this.OnLiveTrade(this, new TradeEventArgs(data));
+                }
             }
             if (n > 0 && this.OnQuoteDataChanged != null) {
                 this.OnQuoteDataChanged(this, new global::System.EventArgs());
+            }
+        }
+        
+        /// <summary>
+        /// Hands up to 50 live order lines to OnLiveOrder; no table keeps them.
+        /// </summary>
+        public void ProcessQueueOrder() {
+            OrderFrameData data;
+            int n = 0;
+            while (n < 50 && (data = (OrderFrameData)Dequeue(this._QOrder)) != null) {
+                n++;
+                if (this.OnLiveOrder != null) {
+                    this.OnLiveOrder(this, new OrderEventArgs(data));
+                }
             }
         }
         

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
 
 namespace TALRANIA.Net.FormChild
@@ -24,24 +25,47 @@ namespace TALRANIA.Net.FormChild
 
         private void Form301_Load(object sender, EventArgs e)
         {
-
+            using (FileStream fs = new FileStream(Program.LayoutsPath + "TotVolByPrice.gxl", FileMode.Open))
+            {
+                gridEXAdvGraph.GridEXObject.LoadLayoutFile(fs);
+            }
+            this.comboBoxStock.Items.AddRange(Program.AppFrmMain.ListStockID);
+            this.cboStockName.Items.AddRange(Program.AppFrmMain.ListStockName);
 		}
 
         private void Form301_FormClosing(object sender, FormClosingEventArgs e)
         {
-
+            try
+            {
+                using (FileStream fs = new FileStream(Program.LayoutsPath + "TotVolByPrice.gxl", FileMode.Create))
+                {
+                    gridEXAdvGraph.GridEXObject.SaveLayoutFile(fs);
+                }
+            }
+            catch { }
 		}
 
         /// <summary>
         /// Both pickers suggest and append text from their own list items as the user types.
+        /// Codes and names are index-aligned, so either picker selects the other.
         /// </summary>
         private void cboStockName_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            this.comboBoxStock.SelectedIndex = this.cboStockName.SelectedIndex;
 		}
 
+        /// <summary>
+        /// The chosen stock's traded volume at each price; a failed request leaves the grid as it
+        /// was.
+        /// </summary>
         private void comboBoxStock_SelectedIndexChanged(object sender, EventArgs e)
         {
+            this.cboStockName.SelectedIndex = this.comboBoxStock.SelectedIndex;
+            try
+            {
+                gridEXAdvGraph.DataSource = Intraday.TotalTradeByPrice(this.comboBoxStock.Text, 0);
+            }
+            catch { }
         }
 
 

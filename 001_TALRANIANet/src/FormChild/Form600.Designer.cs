@@ -286,6 +286,11 @@ namespace TALRANIA.Net.FormChild
 			// 
 			this.tmrTransferData.Tick += new System.EventHandler(this.tmrTransferData_Tick);
 			// 
+			// tmrVolbyPrice
+			// 
+			this.tmrVolbyPrice.Interval = 2000;
+			this.tmrVolbyPrice.Tick += new System.EventHandler(this.tmrVolbyPrice_Tick);
+			// 
 			// lbl_TOPTOV
 			// 
 			this.lbl_TOPTOV.AutoSize = true;

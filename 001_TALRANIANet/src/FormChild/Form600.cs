@@ -114,6 +114,7 @@ namespace TALRANIA.Net.FormChild
             this.cboStockID.Text = this.cOrderBook.GridEXQuote.GridEXObject.RootTable.Columns["LastStockID"].Caption;
             GetData();
             this.tmrTransferData.Enabled = true;
+            this.tmrVolbyPrice.Enabled = true;
             this.cboBoardID.Text = "RG";
             ToolStripMenuItem tsmn = new ToolStripMenuItem("Setting");
             try
@@ -371,8 +372,10 @@ namespace TALRANIA.Net.FormChild
             }
             this.cboStockName.SelectedIndex = this.cboStockID.SelectedIndex;
             GetData();
-            // ClearData runs after GetData has already copied the new rows.
+            // ClearData runs after GetData has already copied the new rows, so the book is drawn
+            // again from them.
             cOrderBook.ClearData();
+            cOrderBook.DisplayData();
         }
 
         private void cboStockName_SelectedIndexChanged(object sender, EventArgs e)
@@ -439,6 +442,27 @@ namespace TALRANIA.Net.FormChild
             cboBoardID.BackColor = cboStockID.BackColor;
         }
 
+        private string volByPriceOf = "";
+
+        /// <summary>
+        /// Fills the volume-by-price panel as Form301 fills its grid, asking again only when the
+        /// stock or its trade count has changed.
+        /// </summary>
+        private void tmrVolbyPrice_Tick(object sender, EventArgs e)
+        {
+            string now = lastStockId + " " + (dsMarketInfo.Quote.Rows.Count > 0 ? dsMarketInfo.Quote.Rows[0]["TotalFrequency"] : "");
+            if (now == volByPriceOf)
+            {
+                return;
+            }
+            volByPriceOf = now;
+            try
+            {
+                this.gridEXAdvGraph.DataSource = Intraday.TotalTradeByPrice(lastStockId, 0);
+            }
+            catch { }
+        }
+
         /// <summary>
         /// Returns true only when a newer row, judged by ArrivalSequence, was copied in. An
         /// unchanged sequence leaves the form's table as it is.
@@ -493,6 +517,9 @@ namespace TALRANIA.Net.FormChild
                 {
                     dsMarketInfo.OrderBook.ImportRow(dr1[i]);
                 }
+                // DisplayData only rewrites the rows it has entries for, so a book that got shallower
+                // is drawn on a cleared grid.
+                cOrderBook.ClearData();
                 cOrderBook.DisplayData();
                 // Totals come from Program-wide fields, not from rows of this form's dataset.
                 lblTotalBLot.Text = "B.Lot :" + Program._totalBLot.ToString("#,##0");
