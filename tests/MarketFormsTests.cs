@@ -150,34 +150,56 @@ namespace TALRANIA.Tests
     }
 
     [Fact]
-    public void AFavouriteIsSubscribedItsQuoteFramesReachTheGridAndADoubleClickMovesTheChart()
+    public void FavouritesAreSubscribedGetTheirQuoteFramesMoveTheChartAndComeBackInTheNextSession()
     {
       using (var pair = new SocketPair())
       {
         SecureServerSocket session = Join(pair);
-        S21DSet.QuoteRow row = Program.DSetTALRANIA.Quote.NewQuoteRow();
-        row.Code = "BMRT";
-        Program.DSetTALRANIA.Quote.AddQuoteRow(row);
-        using (Form302 chart = new Form302())
-        using (Form000 favourites = new Form000())
+        Action quotes = () =>
         {
+          foreach (string stock in new[] { "BMRT", "TAMB" })
+          {
+            S21DSet.QuoteRow row = Program.DSetTALRANIA.Quote.NewQuoteRow();
+            row.Code = stock;
+            Program.DSetTALRANIA.Quote.AddQuoteRow(row);
+          }
+        };
+        quotes();
+        // An MDI child, as the main window opens it (closing one drops its grid's handle first).
+        using (Form main = new Form { IsMdiContainer = true })
+        using (Form302 chart = new Form302())
+        using (Form000 favourites = new Form000 { MdiParent = main })
+        {
+          main.Show();
           chart.Show();
           favourites.Show();
           GridEX grid = Find<GridEXAdv>(favourites, "grdxStockView").GridEXObject;
           Assert.Equal(0, grid.RowCount);
 
           TextBox code = Find<TextBox>(favourites, "txtStockID");
-          code.Text = "bmrt";
-          Call(favourites, "txtStockID_KeyPress", code, new KeyPressEventArgs('\r'));
-          Assert.Contains("BMRT", Sent(pair));
+          foreach (string stock in new[] { "bmrt", "tamb" })
+          {
+            code.Text = stock;
+            Call(favourites, "txtStockID_KeyPress", code, new KeyPressEventArgs('\r'));
+          }
+          Assert.Contains("TAMB", Sent(pair));
           Send(session, Quote("BMRT", "56", "9075", "82", "75"));
-          Pump(() => grid.RowCount == 1 && Cell(grid, 0, "LastTradedPrice") == "9,075");
+          Pump(() => grid.RowCount == 2 && Cell(grid, 0, "LastTradedPrice") == "9,075");
 
           grid.CurrentCell = grid[0, 0];
           Call(favourites, "grdxStockView_DoubleClick", grid, EventArgs.Empty);
           Assert.Equal("BMRT", Find<ComboBox>(chart, "comboBoxStock").Text);
           favourites.Close();
           chart.Close();
+        }
+        // The next session lists them again.
+        Program.DSetTALRANIA = new S21DSet();
+        quotes();
+        using (Form000 again = new Form000())
+        {
+          again.Show();
+          Assert.Equal(2, Find<GridEXAdv>(again, "grdxStockView").GridEXObject.RowCount);
+          again.Close();
         }
       }
     }

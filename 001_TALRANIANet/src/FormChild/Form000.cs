@@ -186,7 +186,12 @@ namespace TALRANIA.Net.FormChild
                 // The format is one '|' before each code, e.g. two stocks give "|ABC|DEF". Loading
                 // splits on the same character.
                 pStockCode = pStockCode + "|" + tRow.Cells["Code"].Value.ToString();
-                UpdateView(tRow.Cells["Code"].Value.ToString(), "0");
+            }
+            // Flagged "0" only after the walk: the filter may drop a row from the grid at once,
+            // which would skip the row after it.
+            foreach (string code in pStockCode.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                UpdateView(code, "0");
             }
             string a = Program.TempsPath + "\\StockView.log";
             if (System.IO.File.Exists(a))
