@@ -333,6 +333,11 @@ namespace TALRANIA.Tests
         Assert.Equal(BarData.ToJulianDate(new DateTime(2024, 5, 2)), chart.GetJDate("TAMB.close", 2));
         Assert.Equal(2, chart.PanelCount);
         Assert.StartsWith("GetOHLCDaily {\"stockId\": \"TAMB\"", asked.Last());
+
+        // Below, the stock's closes are compared in percent with the code picked in the second box.
+        Find<ComboBox>(history, "comboBoxCompare").SelectedIndex = 0;
+        ChartComparison comparison = Find<ChartComparison>(history, "comparison");
+        Assert.Equal(new[] { "TAMB", (string)Find<ComboBox>(history, "comboBoxCompare").Items[0] }, comparison.GetChartCompareCodeList().Select(d => d.StockId));
         history.Close();
       }
     }

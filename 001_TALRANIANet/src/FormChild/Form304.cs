@@ -7,25 +7,31 @@ namespace TALRANIA.Net.FormChild
 {
     /// <summary>
     /// Price History (form 304): a year of a stock's daily bars (Intraday.GetOHLCDaily), drawn
-    /// by StockChartXMgr as prices over volume.
+    /// by StockChartXMgr as prices over volume, and below them its closes compared in percent
+    /// (ChartComparison) with those of the codes picked in the second box.
     /// </summary>
     public class Form304 : Form
     {
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.ComboBox comboBoxStock;
+        private System.Windows.Forms.ComboBox comboBoxCompare;
         private AxStockChartX chart1;
+        private ChartComparison comparison;
 
         private void InitializeComponent()
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.comboBoxStock = new System.Windows.Forms.ComboBox();
+            this.comboBoxCompare = new System.Windows.Forms.ComboBox();
             this.chart1 = new AxStockChartX();
+            this.comparison = new ChartComparison();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
             // panel1
             // 
             this.panel1.Controls.Add(this.comboBoxStock);
+            this.panel1.Controls.Add(this.comboBoxCompare);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(560, 31);
@@ -39,6 +45,19 @@ namespace TALRANIA.Net.FormChild
             this.comboBoxStock.Size = new System.Drawing.Size(121, 21);
             this.comboBoxStock.SelectedIndexChanged += new System.EventHandler(this.comboBoxStock_SelectedIndexChanged);
             // 
+            // comboBoxCompare
+            // 
+            this.comboBoxCompare.Location = new System.Drawing.Point(130, 3);
+            this.comboBoxCompare.Name = "comboBoxCompare";
+            this.comboBoxCompare.Size = new System.Drawing.Size(121, 21);
+            this.comboBoxCompare.SelectedIndexChanged += new System.EventHandler(this.comboBoxCompare_SelectedIndexChanged);
+            // 
+            // comparison
+            // 
+            this.comparison.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.comparison.Name = "comparison";
+            this.comparison.Size = new System.Drawing.Size(560, 150);
+            // 
             // chart1
             // 
             this.chart1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -48,6 +67,7 @@ namespace TALRANIA.Net.FormChild
             // 
             this.ClientSize = new System.Drawing.Size(560, 380);
             this.Controls.Add(this.chart1);
+            this.Controls.Add(this.comparison);
             this.Controls.Add(this.panel1);
             this.Name = "Form304";
             this.Tag = "304";
@@ -70,6 +90,32 @@ namespace TALRANIA.Net.FormChild
         private void Form304_Load(object sender, EventArgs e)
         {
             this.comboBoxStock.Items.AddRange(Program.AppFrmMain.ListStockID);
+            this.comboBoxCompare.Items.AddRange(Program.AppFrmMain.ListStockID);
+        }
+
+        static Intraday.Ohlc[] YearOf(string code)
+        {
+            return Intraday.GetOHLCDaily(code, DateTime.Today.AddYears(-1).ToString("yyyy-MM-dd"), DateTime.Today.ToString("yyyy-MM-dd"));
+        }
+
+        static S21ChartData Closes(string code, Intraday.Ohlc[] days)
+        {
+            S21ChartData data = new S21ChartData { StockId = code };
+            foreach (Intraday.Ohlc day in days)
+            {
+                data.Bars.Add(new S21ChartData.Bar { Stamp = day.Stamp.Date, Close = day.Close });
+            }
+            return data;
+        }
+
+        void comboBoxCompare_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string code = comboBoxCompare.Text;
+            try
+            {
+                if (!comparison.IsCodeExist(code)) comparison.SetChartData(Closes(code, YearOf(code)), System.Drawing.Color.Green);
+            }
+            catch { }
         }
 
         /// <summary>
@@ -81,7 +127,7 @@ namespace TALRANIA.Net.FormChild
             string stock = comboBoxStock.Text;
             try
             {
-                Intraday.Ohlc[] days = Intraday.GetOHLCDaily(stock, DateTime.Today.AddYears(-1).ToString("yyyy-MM-dd"), DateTime.Today.ToString("yyyy-MM-dd"));
+                Intraday.Ohlc[] days = YearOf(stock);
                 BarData[] bars = new BarData[days.Length];
                 for (int i = 0; i < days.Length; i++)
                 {
@@ -93,6 +139,8 @@ namespace TALRANIA.Net.FormChild
                     chartMgr.AddOHLC(0, stock, bars, StockChartXMgr.ChartCompression.Daily);
                 }
                 chart1.Update();
+                comparison.ClearChart();
+                comparison.SetChartData(Closes(stock, days), System.Drawing.Color.Blue);
             }
             catch { }
         }
