@@ -109,7 +109,7 @@ namespace TALRANIA.Tests
     }
 
     // The user types the PIN into FormPin, as MenuLoginClick shows it, and presses OK.
-    static void LogOnPin(FormMain main, string pin)
+    static void LogOnPin(Action ask, string pin)
     {
       var user = new Timer { Interval = 100 };
       bool typed = false;
@@ -122,7 +122,7 @@ namespace TALRANIA.Tests
         ((Button)dialog.Controls["btnOK"]).PerformClick();
       };
       user.Start();
-      main.MenuLoginClick();
+      ask();
       user.Dispose();
     }
 
@@ -133,10 +133,12 @@ namespace TALRANIA.Tests
       using (var main = new FormMain())
       {
         Program.PINState = Program.ePINState.eStLogoff;
-        LogOnPin(main, "111111");
+        LogOnPin(main.MenuLoginClick, "111111");
         Assert.Equal(Program.ePINState.eStLogoff, Program.PINState);
-        LogOnPin(main, "444444");
+        // Order > Buy without the PIN asks it and opens no window.
+        LogOnPin(((ToolStripMenuItem)main.MainMenuStrip.Items[1]).DropDownItems[0].PerformClick, "444444");
         Assert.Equal(Program.ePINState.eStLogin, Program.PINState);
+        Assert.Empty(main.MdiChildren);
       }
     }
 

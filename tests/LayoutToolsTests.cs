@@ -76,6 +76,8 @@ namespace TALRANIA.Tests
         GridEXFormatCondition condition = new GridEXFormatCondition(before.RootTable.Columns["Code"], ConditionOperator.Equal, "BBCA");
         condition.FormatStyle.BackColor = Color.Red;
         before.RootTable.FormatConditions.Add(condition);
+        // Grid Setting's colours.
+        var settings = new GridEXAdvSettings(before) { ForeColor = Color.Navy, GridlineColor = Color.Green };
         new FileRepositoryManager(file).CheckInLayout(saving);
 
         GridEXAdv after = ShownGrid(restored, "gridEXQuote", null);
@@ -85,6 +87,8 @@ namespace TALRANIA.Tests
         for (int i = 0; i < before.RootTable.Columns.Count; i++)
           Assert.Equal(before.RootTable.Columns[i].Caption, back.RootTable.Columns[i].Caption);
         Assert.Equal("BBCA", back.RootTable.Columns["LastStockID"].Caption);
+        var kept = new GridEXAdvSettings(back);
+        Assert.Equal(new[] { Color.Navy, Color.Green }, new[] { kept.ForeColor, kept.GridlineColor });
 
         after.DataSource = new BindingSource(Quotes(), null);
         back.ClearSelection();

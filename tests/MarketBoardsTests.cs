@@ -106,9 +106,10 @@ namespace TALRANIA.Tests
     {
       using (var market = new Market())
       {
-        Program.DSetTALRANIA.Broker.AddBrokerRow("AK", "Arta Kencana", "1", 0);
+        // Restored at log-on, the window comes before the brokers.
         var form = new Form805();
         form.Show();
+        Program.DSetTALRANIA.Broker.AddBrokerRow("AK", "Arta Kencana", "1", 0);
         market.Subscribed("AK 1");
         market.Quote("AK", "66", "70135000");
         Assert.Equal(new[] { "AK 70135000" }, market.Grid(form, "BoughtValue", rows => rows.Length == 1));

@@ -270,6 +270,19 @@ namespace TALRANIA.Tests
         side("B", new[] { "8975" });
         Assert.Equal(new[] { "8,975", "", "" }, column("BidPrice"));
         Assert.Equal(new[] { "9,025", "", "" }, column("OfferPrice"));
+        // A click on an empty level hands on nothing, on a filled one its price.
+        int clicks = 0;
+        book.OnGridExClick += (s, e) => clicks++;
+        Action<int, int> click = (row, col) =>
+        {
+          grid.CurrentCell = grid[col, row];
+          typeof(OrderBook).GetMethod("gridEXAdvOrderBook_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { grid, EventArgs.Empty });
+        };
+        click(1, 2);
+        Assert.Equal(0, clicks);
+        click(0, 3);
+        Assert.Equal(1, clicks);
+        Assert.Equal(Convert.ToString(grid.GetRow(0).Cells["OfferPrice"].Value), Program.DSetTALRANIA.CommonClipBoard.Get(EnumClipboardName.Price));
         side("S", new string[0]);
         side("B", new string[0]);
         Assert.All(column("BidPrice").Concat(column("OfferPrice")), text => Assert.Equal("", text));

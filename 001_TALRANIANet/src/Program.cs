@@ -334,10 +334,6 @@ namespace TALRANIA.Net
             DSetTALRANIA.ClientSocket = AllComm;
             Trace.WriteLine("Data Container created", "Program");
 
-            // Must run after DSetTALRANIA is created and before the communication handlers start
-            // feeding it, because it fills the Stock and Quote tables from the cached file.
-            loadStockLocal();
-
             //Server Communication Data Handler
             Trace.WriteLine("Create RT Server Communication Data Handler...", "Program");
             RTradeComm = new RTCommunication();
@@ -366,6 +362,7 @@ namespace TALRANIA.Net
 
             makeSureTempsContent("Match.wav");
             makeSureTempsContent("Broker.XML");
+            makeSureTempsContent("Stock.XML");
             makeSureTempsContent("IDXIndex.XML");
             makeSureTempsContent("Forex.XML");
             makeSureTempsContent("Regional.XML");
@@ -378,6 +375,11 @@ namespace TALRANIA.Net
             // The forex codes Form802 subscribes: the Forex table is kept in this file.
             if (System.IO.File.Exists(Program.TempsPath + "Forex.XML"))
                 DSetTALRANIA.Forex.ReadXml(Program.TempsPath + "Forex.XML");
+
+            // Must run after the update has put Stock.XML into Temps and before Main connects (the
+            // handlers feed the data set from then on): it fills the Stock and Quote tables from the
+            // cached file.
+            loadStockLocal();
 
             makeSureLayoutsContent(AppConfig.AllOrder_FileSetting);
             makeSureLayoutsContent(AppConfig.LiveOrder_FileSetting);
@@ -750,8 +752,7 @@ namespace TALRANIA.Net
                             // from an earlier session is not shown to the next user.
                             Program.DSetTALRANIA.Order.Clear();
                             Program.DSetTALRANIA.RT_Trade.Clear();
-                            Program.DSetTALRANIA.Client_Cash.Clear();
-                            Program.DSetTALRANIA.Client_Stock.Clear();
+                            Program.DSetTALRANIA.ClearClientData();
                             AppFrmLogin.Show();
 
                             // This loop is the message pump during login; the login form moves the

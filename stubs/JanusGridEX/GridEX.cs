@@ -152,7 +152,8 @@ namespace Janus.Windows.GridEX
 
         /// <summary>
         /// The layout is one element, without an XML declaration:
-        /// GridEXLayoutData / View, HideSelection, ExpandableCards, RootTable; RootTable holds the
+        /// GridEXLayoutData / View, HideSelection, ExpandableCards, BackColor, ForeColor, GridLineColor
+        /// (the grid's colours, which the table's GridLineColor sets), RootTable; RootTable holds the
         /// RowFormatStyle, HeaderFormatStyle and AlternatingRowFormatStyle elements, the Column
         /// elements (Key, Caption, Width, Visible, FormatString) and the FormatCondition elements
         /// (Column, Value, TargetColumn, with a FormatStyle child). Styles are attributes named after
@@ -166,6 +167,10 @@ namespace Janus.Windows.GridEX
             GridEXTable.Child(data, "View").InnerText = View.ToString();
             GridEXTable.Child(data, "HideSelection").InnerText = HideSelection.ToString();
             GridEXTable.Child(data, "ExpandableCards").InnerText = ExpandableCards.ToString(CultureInfo.InvariantCulture);
+            TypeConverter colors = TypeDescriptor.GetConverter(typeof(Color));
+            GridEXTable.Child(data, "BackColor").InnerText = colors.ConvertToInvariantString(BackColor);
+            GridEXTable.Child(data, "ForeColor").InnerText = colors.ConvertToInvariantString(ForeColor);
+            GridEXTable.Child(data, "GridLineColor").InnerText = colors.ConvertToInvariantString(GridColor);
             root.Write(GridEXTable.Child(data, "RootTable"));
             GridEXLayout layout = new GridEXLayout();
             layout.LayoutString = data.OuterXml;
@@ -180,6 +185,10 @@ namespace Janus.Windows.GridEX
             if (data["View"] != null) View = (View)Enum.Parse(typeof(View), data["View"].InnerText);
             if (data["HideSelection"] != null) HideSelection = (HideSelection)Enum.Parse(typeof(HideSelection), data["HideSelection"].InnerText);
             if (data["ExpandableCards"] != null) ExpandableCards = Convert.ToBoolean(data["ExpandableCards"].InnerText, CultureInfo.InvariantCulture);
+            TypeConverter colors = TypeDescriptor.GetConverter(typeof(Color));
+            if (data["BackColor"] != null) BackColor = (Color)colors.ConvertFromInvariantString(data["BackColor"].InnerText);
+            if (data["ForeColor"] != null) ForeColor = (Color)colors.ConvertFromInvariantString(data["ForeColor"].InnerText);
+            if (data["GridLineColor"] != null) GridColor = (Color)colors.ConvertFromInvariantString(data["GridLineColor"].InnerText);
             root = GridEXTable.Read(this, data["RootTable"]);
             Rebind();
         }

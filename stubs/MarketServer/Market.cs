@@ -186,7 +186,7 @@ namespace MarketServer
 
     public static string Dec(double v)
     {
-      return v.ToString("0.###", Inv);
+      return v.ToString("0.####", Inv);
     }
 
     /// <summary>

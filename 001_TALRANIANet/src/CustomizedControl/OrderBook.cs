@@ -528,20 +528,22 @@ namespace TALRANIA.Net.CustomizedControl
                 switch (gridEXAdvOrderBook.GridEX1.Col)
                 {
                     case 1:
-                        selprice = row.Cells["BidPrice"].Value.ToString();
+                        selprice = Convert.ToString(row.Cells["BidPrice"].Value);
                         break;
                     case 2:
-                        selprice = row.Cells["BidPrice"].Value.ToString();
+                        selprice = Convert.ToString(row.Cells["BidPrice"].Value);
                         break;
                     case 3:
-                        selprice = row.Cells["OfferPrice"].Value.ToString();
+                        selprice = Convert.ToString(row.Cells["OfferPrice"].Value);
                         break;
                     case 4:
-                        selprice = row.Cells["OfferPrice"].Value.ToString();
+                        selprice = Convert.ToString(row.Cells["OfferPrice"].Value);
                         break;
                     default:
                         break;
                 }
+                // An empty level hands on no price.
+                if (selprice == "") { return; }
                 Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.Price, selprice);
                 if (OnGridExDoubleClick != null) { OnGridExDoubleClick(this, new EventArgs()); }
             }
@@ -553,8 +555,8 @@ namespace TALRANIA.Net.CustomizedControl
                 // The stock id comes from the LastStockID column's caption in the quote grid, not
                 // from a cell value.
                 Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.StockID, gridEXQuote.GridEXObject.RootTable.Columns["LastStockID"].Caption);
-                Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.BuyPrice, row.Cells["BidPrice"].Value.ToString());
-                Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.SellPrice, row.Cells["OfferPrice"].Value.ToString());
+                Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.BuyPrice, Convert.ToString(row.Cells["BidPrice"].Value));
+                Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.SellPrice, Convert.ToString(row.Cells["OfferPrice"].Value));
 
                 // Columns 1-2 open form 9 and columns 3-4 open form 10, but only after
                 // PIN12Correct; otherwise the login menu is shown in place of the form.
@@ -603,21 +605,23 @@ namespace TALRANIA.Net.CustomizedControl
             switch (gridEXAdvOrderBook.GridEX1.Col)
             {
                 case 1:
-                    selprice = row.Cells["BidPrice"].Value.ToString();
+                    selprice = Convert.ToString(row.Cells["BidPrice"].Value);
                     break;
                 case 2:
-                    selprice = row.Cells["BidPrice"].Value.ToString();
+                    selprice = Convert.ToString(row.Cells["BidPrice"].Value);
                     break;
                 case 3:
-                    selprice = row.Cells["OfferPrice"].Value.ToString();
+                    selprice = Convert.ToString(row.Cells["OfferPrice"].Value);
                     break;
                 case 4:
-                    selprice = row.Cells["OfferPrice"].Value.ToString();
+                    selprice = Convert.ToString(row.Cells["OfferPrice"].Value);
                     break;
                 default:
                     break;
             }
 
+            // An empty level hands on no price.
+            if (selprice == "") { return; }
             Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.Price, selprice);
 
             if (OnGridExClick != null) { OnGridExClick(this, new EventArgs()); }

@@ -300,6 +300,12 @@ namespace TALRANIA.Net.FormChild
         /// </summary>
         private void tmrTransferData_Tick(object sender, EventArgs e)
         {
+            // A window restored at log-on loads before the brokers come: they are listed once here.
+            if (BrokerIndexString == "")
+            {
+                getBrokerIndexString();
+                subscribe_data_quote();
+            }
             transfer_data_quote();
         }
     }

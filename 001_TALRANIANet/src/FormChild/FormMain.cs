@@ -33,7 +33,7 @@ namespace TALRANIA.Net.FormChild
         public event EventHandler<OnStockIDChangedEventArgs> OnStockIDChanged;
 
         /// <summary>
-        /// The windows Esc closes: the order windows.
+        /// The order windows: Esc closes them, and the menu opens them only with the trading PIN.
         /// </summary>
         static readonly string[] orderForms = { "Form009", "Form010", "Form011", "Form012", "Form020", "Form021" };
 
@@ -315,6 +315,9 @@ namespace TALRANIA.Net.FormChild
             workspaceNumber = number;
             workspace = new FormsCollectionManager("Workspace", new FileRepositoryManager(Program.TempsPath + "Workspace" + number + ".XML"), this);
             workspace.Checkout();
+            // A restored order window, too, stays open only with the trading PIN.
+            if (Program.PINState != Enums.EnumPINState.PINOK)
+                foreach (string name in orderForms) FormsCollectionManager.HideForm(typeof(FormMain).Namespace + "." + name);
             foreach (ToolStripMenuItem workspaceItem in mnuWorkspace.DropDownItems)
             {
                 workspaceItem.Checked = Program.GetTag(workspaceItem) == number;
@@ -345,6 +348,12 @@ namespace TALRANIA.Net.FormChild
 
         private void formItem_Click(object sender, EventArgs e)
         {
+            // As in Form000: without an accepted PIN an order window is not opened, the PIN is asked.
+            if (Array.IndexOf(orderForms, "Form" + Program.GetTag(sender).ToString("000")) >= 0 && Program.PINState != Enums.EnumPINState.PINOK)
+            {
+                MenuLoginClick();
+                return;
+            }
             IFormHandleShortcut child = this.ActiveMdiChild as IFormHandleShortcut;
             if (child != null && child.MenuItemClick(sender, e)) return;
             PubDisplayForm(Program.GetTag(sender));

@@ -10,7 +10,7 @@ namespace TALRANIA.Net.NonExecutableUpdate
 {
     public class NonExecutableUpdate
     {
-        private static string DynamicFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) +"\\OnlineTrading\\OBVONO\\";
+        private static string DynamicFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) +"\\OnlineTrading\\LORRITOR-ON\\";
         private static string LayoutsPath = DynamicFolder + "Layouts\\";
         private static string TempsPath = DynamicFolder + "Temps\\";
         private static string CopyFolder;
@@ -23,7 +23,7 @@ namespace TALRANIA.Net.NonExecutableUpdate
         /// Compared exactly with the stored marker; changing this string makes the update run again
         /// on every machine.
         /// </summary>
-        private static string lineChecker = "18 Sep 2021";
+        private static string lineChecker = "14 Dec 2026";
 
         public static void Execute(string _copyFolder)
         {
