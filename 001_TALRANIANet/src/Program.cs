@@ -915,26 +915,7 @@ namespace TALRANIA.Net
         /// </summary>
         public static string GetNotasiKhusus(string str)
         {
-            StringBuilder sb_notasiKhusus = new StringBuilder();
-            if (str.Length < 1) return "";
-            string[] strArr = str.Split(':');
-            if (strArr.Length < 2) return "";
-
-            Int32 index = 1;
-            char char_ttt;
-            foreach (char c in strArr[1])
-            {
-                char_ttt = c;
-                if (index >= 19 && index <= 27)
-                {
-                    if (char_ttt != '-')
-                    {
-                        sb_notasiKhusus.Append(char_ttt);
-                    }
-                }
-                index++;
-            }
-            return sb_notasiKhusus.ToString();
+            return Remarks2.GetNotasiKhusus(str);
         }
 
         /// <summary>
@@ -943,61 +924,7 @@ namespace TALRANIA.Net
         /// </summary>
         public static string GetRemarkNotasiKhusus(string data)
         {
-            StringBuilder sb_remark = new StringBuilder();
-            bool a = true;
-            foreach (char j in data)
-            {
-                if (a)
-                {
-                    sb_remark.Append("Special Notation");
-                    a = false;
-                }
-                sb_remark.Append(Environment.NewLine);
-
-                switch (j)
-                {
-                    case 'B':
-                        sb_remark.Append("B - Bankruptcy filing against the company");
-                        break;
-                    case 'M':
-                        sb_remark.Append("M - Moratorioum of debt payment");
-                        break;
-                    case 'E':
-                        sb_remark.Append("E - Negative equity");
-                        break;
-                    case 'A':
-                        sb_remark.Append("A - Adverse opinion of the audited financial report");
-                        break;
-                    case 'D':
-                        sb_remark.Append("D - Disclaimer opinion of the audited financial report");
-                        break;
-                    case 'L':
-                        sb_remark.Append("L - Late submission of financial report");
-                        break;
-                    case 'S':
-                        sb_remark.Append("S - No sales based on latest financial report");
-                        break;
-                    case 'C':
-                        sb_remark.Append("C - Perkara Hukum Berdampak Material");
-                        break;
-                    case 'Q':
-                        sb_remark.Append("Q - Regulator-Pembatasan kegiatan usaha");
-                        break;
-                    case 'Y':
-                        sb_remark.Append("Y - Belum RUPTS s/d 6 bulan");
-                        break;
-                    case 'F':
-                        sb_remark.Append("F - OJK-Sanksi Pelanggaran Ringan");
-                        break;
-                    case 'G':
-                        sb_remark.Append("G - OJK-Sanksi Pelanggaran Sedang");
-                        break;
-                    case 'V':
-                        sb_remark.Append("V - OJK-Sanksi Pelanggaran Berat");
-                        break;
-                }
-            }
-            return sb_remark.ToString();
+            return Remarks2.GetNotasiKhususRemark(data);
         }
 
         /// <summary>
