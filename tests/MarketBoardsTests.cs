@@ -71,7 +71,8 @@ namespace TALRANIA.Tests
       {
         GridEX grid = form.Controls.OfType<GridEXAdv>().Single().GridEXObject;
         Func<string[]> rows = () => Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i).Cells["Code"].Value + " " + grid.GetRow(i).Cells[column].Value).ToArray();
-        SocketPair.WaitFor(() => { Application.DoEvents(); Program.DSetTALRANIA.ProcessQueueQuote(); return until(rows()); });
+        // A replaced row leaves the grid once the grid has taken the change in.
+        SocketPair.WaitFor(() => { Application.DoEvents(); Program.DSetTALRANIA.ProcessQueueQuote(); try { return until(rows()); } catch (System.Data.RowNotInTableException) { return false; } });
         return rows();
       }
 
@@ -88,12 +89,16 @@ namespace TALRANIA.Tests
       using (var market = new Market())
       {
         Program.DSetTALRANIA.Forex.AddForexRow("USD-IDR");
-        File.WriteAllText(Program.LayoutsPath + "Forex.gxl", "<GridEXLayoutData><RootTable><Column Key=\"Code\" /><Column Key=\"LastIndex\" /></RootTable></GridEXLayoutData>");
+        File.WriteAllText(Program.LayoutsPath + "Forex.gxl", "<GridEXLayoutData><RootTable><Column Key=\"Code\" /><Column Key=\"LastIndex\" /><Column Key=\"Name\" /></RootTable></GridEXLayoutData>");
         var form = new Form802();
         form.Show();
         market.Subscribed("USD-IDR 1");
         market.Quote("USD-IDR", "73", "15880");
         Assert.Equal(new[] { "USD-IDR 15880" }, market.Grid(form, "LastIndex", rows => rows.Length == 1));
+        // A newer quote of the pair replaces the row, which keeps its name.
+        market.Quote("USD-IDR", "73", "15890");
+        market.Grid(form, "LastIndex", rows => rows.SequenceEqual(new[] { "USD-IDR 15890" }));
+        Assert.Equal(new[] { "USD-IDR US$ - Rp" }, market.Grid(form, "Name", rows => true));
 
         form.Close();
         market.Subscribed("USD-IDR 0");

@@ -226,6 +226,7 @@ namespace TALRANIA.Net.FormChild
             for (int z = 0; z < listForInsert.Count; z++)
             {
                 s21DSet1.Quote.ImportRow(listForInsert[z]);
+                s21DSet1.Quote.FindByCode(listForInsert[z].Code).Name = Program.ListForexName[Array.IndexOf(Program.ListForex, listForInsert[z].Code)];
             }
 
 
