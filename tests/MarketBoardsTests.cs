@@ -71,8 +71,7 @@ namespace TALRANIA.Tests
       {
         GridEX grid = form.Controls.OfType<GridEXAdv>().Single().GridEXObject;
         Func<string[]> rows = () => Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i).Cells["Code"].Value + " " + grid.GetRow(i).Cells[column].Value).ToArray();
-        // A replaced row leaves the grid once the grid has taken the change in.
-        SocketPair.WaitFor(() => { Application.DoEvents(); Program.DSetTALRANIA.ProcessQueueQuote(); try { return until(rows()); } catch (System.Data.RowNotInTableException) { return false; } });
+        SocketPair.WaitFor(() => { Application.DoEvents(); Program.DSetTALRANIA.ProcessQueueQuote(); return until(rows()); });
         return rows();
       }
 

@@ -121,8 +121,7 @@ namespace TALRANIA.Tests
         Program.DSetTALRANIA.ProcessQueueOrder();
         Program.DSetTALRANIA.ProcessQueueBestQuoteOrderBook();
         Application.DoEvents();
-        // A grid reads a row replaced since its last refetch only until its refetch has run.
-        try { return until(); } catch (System.Data.RowNotInTableException) { return false; }
+        return until();
       });
     }
 

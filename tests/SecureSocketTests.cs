@@ -58,11 +58,17 @@ namespace TALRANIA.Tests
     public static void WaitFor(Func<bool> condition)
     {
       DateTime end = DateTime.Now.AddSeconds(20);
-      while (!condition())
+      while (!Holds(condition))
       {
         Assert.True(DateTime.Now < end, "timed out");
         Thread.Sleep(20);
       }
+    }
+
+    // A grid reads a row replaced since its last refetch only until its refetch has run.
+    static bool Holds(Func<bool> condition)
+    {
+      try { return condition(); } catch (System.Data.RowNotInTableException) { return false; }
     }
 
     public static string Take(BlockingCollection<string> from)
