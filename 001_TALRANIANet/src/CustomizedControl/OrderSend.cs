@@ -115,7 +115,7 @@ namespace TALRANIA.Net.CustomizedControl
             if (grdxOrder.RowCount == 0)
                 return;
             
-            for (int i = 0; i < grdxOrder.RowCount; i++)
+            for (int i = grdxOrder.RowCount - 1; i >= 0; i--)
             {
                 gr_row = grdxOrder.GetRow(i);
 

@@ -323,7 +323,7 @@ namespace TALRANIA.Net.CustomizedControl
             // Each row is set inside BeginEdit/EndEdit so the new tick is committed to the bound
             // data.
             if (grdxOrderListWithdraw.RowCount == 0) return;
-            for (int i = 0; i < grdxOrderListWithdraw.RowCount; ++i)
+            for (int i = grdxOrderListWithdraw.RowCount - 1; i >= 0; --i)
             {
                 gX = grdxOrderListWithdraw.GetRow(i);
                 if (gX.RowType == RowType.Record)
