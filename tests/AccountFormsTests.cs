@@ -242,16 +242,18 @@ namespace TALRANIA.Tests
       Client("MARGIN", 200, 100, 20, 0);
       Assert.Equal(180, Limit());
 
-      // Ratio: debt over liquidity in %; with no liquidity 0 in credit, 99.9999 in debt (the
-      // ratio with bids 0 at a zero balance).
+      // Ratio: debt over liquidity in %; with no liquidity 0 in credit or at a zero balance,
+      // 99.9999 in debt.
       Client("MARGIN", 100, 600, 100, 1000);
       Assert.Equal(50, RiskManagementCalculateRatioData.Shared.Calculate());
       Assert.Equal(600.0 / 1100 * 100, RiskManagementCalculateCurrentRatioBidData.Shared.Calculate(), 6);
       Client("MARGIN", 100, 0, 0, 0);
       Assert.Equal(0, RiskManagementCalculateRatioData.Shared.Calculate());
       Client("MARGIN", 100, 100, 0, 0);
-      Assert.Equal(99.9999, RiskManagementCalculateRatioData.Shared.Calculate());
+      Assert.Equal(0, RiskManagementCalculateRatioData.Shared.Calculate());
       Assert.Equal(0, RiskManagementCalculateCurrentRatioBidData.Shared.Calculate());
+      Client("MARGIN", 100, 200, 0, 0);
+      Assert.Equal(99.9999, RiskManagementCalculateRatioData.Shared.Calculate());
       Client("MARGIN", 0, 200, 0, 1000).StockMargin = 0;
       Assert.True(RiskManagementCalculateRatioData.Shared.Calculate() < 0.000001);
     }

@@ -124,11 +124,11 @@ namespace TALRANIA.Net.CustomizedControl
             // This is the account balance with the opposite sign to the bracket above. It is read
             // only when there is no liquidity to divide by.
             double mothernum1 = Deposit + AC + SellValue - BuyValue;
-            // With no liquidity the ratio cannot be divided out. A positive balance maps to 0, and
-            // anything else, including exactly 0, maps to the 99.9999 cap.
+            // With no liquidity the ratio cannot be divided out. A balance of 0 or more maps to 0,
+            // and a negative balance maps to the 99.9999 cap.
             if (Denomiator == 0)
             {
-                if (mothernum1 > 0)
+                if (mothernum1 >= 0)
                 {
                     result = 0;
                 }
@@ -267,7 +267,7 @@ namespace TALRANIA.Net.CustomizedControl
             // BidValue is left out of this balance, so only settled buys and sells decide the
             // capped case.
             double mothernum1 = Deposit + AC + SellValue - BuyValue;
-            // Here a balance of exactly 0 maps to 0. The plain ratio returns 99.9999 for the same
+            // Here a balance of exactly 0 maps to 0. The plain ratio does the same for the same
             // input.
             if (Denomiator == 0)
             {
