@@ -126,9 +126,9 @@ namespace TALRANIA.Net.CustomizedControl
                     break;
                 case Indicator.PriceVolumn:
                     
-                        // The name counts as a secondary line only if it contains both TOP and
-                        // BOTTOM. The same holds for EMV.
-                        if (UIND.Contains("TOP") && UIND.Contains("BOTTOM"))
+                        // The name counts as a secondary line if it contains TOP or BOTTOM. The
+                        // same holds for EMV.
+                        if (UIND.Contains("TOP") || UIND.Contains("BOTTOM"))
                         {
                             indProp = string.Join(" ", arr, 0, arr.Length - 1);
                         }
@@ -152,8 +152,8 @@ namespace TALRANIA.Net.CustomizedControl
 
                     break;
                 case Indicator.ADX:                    
-                        // Both DI+ and DI- must appear for the last word to be dropped.
-                        if (UIND.Contains("DI+") && UIND.Contains("DI-"))
+                        // Either DI+ or DI- must appear for the last word to be dropped.
+                        if (UIND.Contains("DI+") || UIND.Contains("DI-"))
                         {
                             indProp = string.Join(" ", arr, 0, arr.Length - 1);
                         }
@@ -177,7 +177,7 @@ namespace TALRANIA.Net.CustomizedControl
                     break;
                 case Indicator.EMV:
                     
-                        if (UIND.Contains("TOP") && UIND.Contains("BOTTOM"))
+                        if (UIND.Contains("TOP") || UIND.Contains("BOTTOM"))
                         {
                             indProp = string.Join(" ", arr, 0, arr.Length - 1);
                         }
