@@ -489,7 +489,7 @@ namespace TALRANIA.Net.CustomizedControl
                 case Indicator.scxPriceROC:
                     success = AppendIndicator(panel, new SCXDrawPriceROC(theIndName, ohlc.Name), true); break;
                 case Indicator.scxPrice_x002F_VolumeIndex:
-                    success = AppendIndicator(panel, new SCXDrawPerformanceIndex(theIndName, ohlc.Name), true); break;
+                    doAddPanel = true; break;
                 case Indicator.scxPrimeNumberBands:
                     success = AppendIndicator(panel, new SCXDrawPrimeNumberBands(theIndName, ohlc.Name), true); break;
                 case Indicator.scxPrimeNumberOscillator:
