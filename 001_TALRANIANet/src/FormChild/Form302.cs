@@ -94,6 +94,9 @@ namespace TALRANIA.Net.FormChild
         {
             // Detach so the main window stops calling into this closed form.
             Program.AppFrmMain.OnStockIDChanged -= AppFrmMain_OnStockIDChanged;
+            this.tmrProcess.Stop();
+            this.tmrProcess.Tick -= tmrProcess_Tick;
+            this.tmrProcess.Dispose();
         }
 
         private void Form302_Load(object sender, EventArgs e)
