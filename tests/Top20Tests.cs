@@ -130,8 +130,12 @@ namespace TALRANIA.Tests
         Assert.Equal(losers, Codes(listGrid));
         Assert.Equal(Enumerable.Range(1, 20), Enumerable.Range(0, 20).Select(i => (int)grid.GetRow(i).Cells["Rank"].Value));
         Assert.Equal(new object[] { 950, -50 }, new[] { grid.GetRow(2).Cells["LastPrice"].Value, grid.GetRow(2).Cells["Change"].Value });
-        list.Close();
+
+        // Another ranking in the list releases the quotes of the stocks it listed.
         form.Close();
+        ((ComboBox)list.Controls["cmbTop20"]).SelectedIndex = 1;
+        Assert.DoesNotContain(SubscribtionSemaphore.AllSemaphores, s => s.Nama.StartsWith("LS"));
+        list.Close();
       }
     }
 

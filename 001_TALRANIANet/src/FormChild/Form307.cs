@@ -277,6 +277,13 @@ namespace TALRANIA.Net.FormChild
 		{
 			lastType = this.cmbTop20.SelectedIndex.ToString();
 			
+			// Quote interest in the listed stocks is released before their rows are cleared.
+			for (int i = 0; i < this.dsTop20Grid.Top20.Rows.Count; i++)
+			{
+				S21Form.Form3xx.Top20Grid.Top20Row dRow = (S21Form.Form3xx.Top20Grid.Top20Row)this.dsTop20Grid.Top20.Rows[i];
+				Program.IqpInfoComm.DeinterestingOnQuote(dRow.StockCode);
+			}
+
 			// Both tables are emptied so the old list is not shown while the new one is awaited.
 			Program.DSetTALRANIA.Top20.Clear();
 			this.dsTop20Grid.Top20.Clear();
