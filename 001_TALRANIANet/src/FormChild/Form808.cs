@@ -254,6 +254,8 @@ namespace TALRANIA.Net.FormChild
 		/// </summary>
 		private void timer1_Tick(object sender, EventArgs e)
 		{
+			if(StockList == "") return;
+
 			S21DSet.QuoteRow[] dr = (S21DSet.QuoteRow[])s21DSet1.Quote.Select("Code in(" + StockList + ")");
 
 			if(dr != null)
