@@ -174,6 +174,7 @@ namespace TALRANIA.Net
             {
                 stream = client.GetStream();
                 streamReader = new StreamReader(client.GetStream());
+                Trace.WriteLine(streamReader.ReadLine());
 
                 data = Encoding.ASCII.GetBytes("HELO smtp.errormail.example " + end);
                 stream.Write(data, 0, data.Length);
