@@ -120,8 +120,8 @@ namespace TALRANIA.Net
 
             /// <summary>
             /// Runs when the worker finishes. If DoWork threw, reading e.Result throws here and the
-            /// exception is caught and logged below, so the callback is never invoked on a failed
-            /// request.
+            /// exception is caught and logged below, and the callback then receives default(T) on a
+            /// failed request.
             /// </summary>
             private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
             {
@@ -130,8 +130,7 @@ namespace TALRANIA.Net
                     if (isJsonResult)
                     {
                         // Deserializes the raw response text into T. Malformed JSON throws, which
-                        // lands in the catch below, so the callback is skipped and no error
-                        // reaches the caller.
+                        // lands in the catch below, so the callback receives default(T).
                         cbResult.Invoke(Newtonsoft.Json.JsonConvert.DeserializeObject<T>((String)e.Result));
                     }
                     else
@@ -149,6 +148,10 @@ namespace TALRANIA.Net
                 {
                     Console.WriteLine("[IntrD] RunWorker Completion Exception " + ex.Message);
                     Console.WriteLine(ex.StackTrace);
+                    if (cbResult != null)
+                    {
+                        cbResult.Invoke(default(T));
+                    }
                 }
             }
         }
