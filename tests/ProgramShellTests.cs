@@ -158,6 +158,12 @@ namespace TALRANIA.Tests
       Assert.Equal("7789;7788;7788;7788", Settings.Default.ServerPort);
       Call("promoteServerPriority", "127.0.0.2", 7788);
       Assert.Equal("127.0.0.2;127.0.0.1;203.0.113.1;203.0.113.2", Settings.Default.ServerAddress);
+
+      // Ports cleared in the Settings window: the servers come back with port 0 and the fixed ones.
+      Settings.Default.ServerAddress = "127.0.0.1";
+      Settings.Default.ServerPort = "";
+      Call("makeSureServers");
+      Assert.Equal("0;7788;7788", Settings.Default.ServerPort);
     }
 
     [Fact]

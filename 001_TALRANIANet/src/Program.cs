@@ -488,10 +488,12 @@ namespace TALRANIA.Net
             sServers = TALRANIA.Net.Properties.Settings.Default.ServerAddress.Split(seps);
             if (TALRANIA.Net.Properties.Settings.Default.ServerPort.Length != 0)
             {
-                // Ports are parsed only when configured; if ServerPort is empty, sPorts stays null
+                // Ports are parsed only when configured; if ServerPort is empty, sPorts starts empty
                 // until checkServer resizes it.
                 sPorts = Array.ConvertAll<string, int>(TALRANIA.Net.Properties.Settings.Default.ServerPort.Split(seps), Convert.ToInt32);
             }
+            else
+                sPorts = new int[0];
             for (int i = 0; i < stdServer.Length; i++)
             {
                 checkServer(stdServer[i], stdPort[i]);
@@ -838,14 +840,14 @@ namespace TALRANIA.Net
         }
 
         static Thread Thread = null;
-        static bool run = false;
+        static volatile bool run = false;
 
         public static void Start()
         {
             if (run) return;
             run = true;
-            // The worker keeps running only while ProgramState is eStRun; the run flag only stops
-            // Start from creating a second thread, and Stop waits for the thread to end.
+            // The worker keeps running only while run is set and ProgramState is eStRun; Stop
+            // clears the run flag and waits for the thread to end.
             Thread = new Thread(proceesDataTrade);
             Thread.Start();
         }
@@ -859,7 +861,7 @@ namespace TALRANIA.Net
 
         static void proceesDataTrade()
         {
-            while (ProgramState == eProgramState.eStRun)
+            while (run && ProgramState == eProgramState.eStRun)
             {
                 try
                 {
