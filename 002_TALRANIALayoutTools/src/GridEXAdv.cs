@@ -268,6 +268,8 @@ namespace TALRANIA.LayoutTools
         {
             int jumlah;
 
+            if (GridEX1.RootTable == null) return;
+
             jumlah = ((System.Collections.CollectionBase)GridEX1.RootTable.FormatConditions).Count;
 
             // With no conditions, no dialog opens.
