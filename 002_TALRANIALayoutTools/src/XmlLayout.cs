@@ -60,9 +60,9 @@ namespace TALRANIA.LayoutTools
         {
             try
             {
-                // A source that is not an XmlNode, or that belongs to another document, is
-                // ignored, leaving lDom empty so the FirstChild access below throws.
-                lDom.AppendChild(dataSource as XmlNode);
+                // A source that is not an XmlNode is ignored, leaving lDom empty so the
+                // FirstChild access below throws; nodes from another document are imported.
+                lDom.AppendChild(lDom.ImportNode(dataSource as XmlNode, true));
             }
 
             catch (System.InvalidOperationException)
@@ -104,7 +104,7 @@ namespace TALRANIA.LayoutTools
 
             // Missing or unparseable data falls back to an empty element named after the name
             // argument.
-            if (lDom.FirstChild == null)
+            if (lDom.DocumentElement == null)
             {
                 XmlNode node = lDom.CreateNode(XmlNodeType.Element, name, null);
                 lDom.AppendChild(node);
@@ -112,7 +112,7 @@ namespace TALRANIA.LayoutTools
 
             // The id comes from the parsed root element, not from the name argument, whenever
             // parsing succeeded.
-            this.LayoutId = lDom.FirstChild.Name;
+            this.LayoutId = lDom.DocumentElement.Name;
             this.Data = lDom.OuterXml;
         }
 
@@ -136,15 +136,16 @@ namespace TALRANIA.LayoutTools
 
         public void RemoveData(string dataName)
         {
-            XmlNode pnode = this.lDom.FirstChild;
+            XmlNode pnode = this.lDom.DocumentElement;
             // get_data_node creates the child when it is missing, so removing an unknown name just
-            // adds then removes it; Data is not refreshed after removal.
+            // adds then removes it; Data is refreshed after removal.
             XmlNode cnode = get_data_node(dataName);
             if (pnode != null)
             {
                 try
                 {
                     pnode.RemoveChild(cnode);
+                    this.Data = lDom.OuterXml;
                 }
                 catch (System.ArgumentException ex)
                 {
@@ -161,7 +162,7 @@ namespace TALRANIA.LayoutTools
 
         public string[] GetNameList()
         {
-            XmlNode pnode = this.lDom.FirstChild;
+            XmlNode pnode = this.lDom.DocumentElement;
             string[] nameList ;
             if (pnode == null)
                 nameList = new string[0];
