@@ -102,6 +102,7 @@ namespace TALRANIA.Tests
         var subs = new BlockingCollection<string>();
         server.OnSubsOrderBook += (s, e) => subs.Add("book " + e.SubsOrderBookData.StockId + " " + e.SubsOrderBookData.Status);
         server.OnSubsQuote += (s, e) => subs.Add("quote " + e.SubsQuoteData.QuoteId + " " + e.SubsQuoteData.Status);
+        server.OnSubsTop20 += (s, e) => subs.Add("top20 " + e.SubsTop20Data.Top20Id + " " + e.SubsTop20Data.Status);
         session.OnReceiveDataIqp += (o, d) => { foreach (byte b in d.ReceivedData) server.ProcessStream((char)b); };
         var ds = new S21DSet();
         var iqp = new IqpCommunication();
@@ -119,6 +120,12 @@ namespace TALRANIA.Tests
         SocketPair.WaitFor(() => { ds.ProcessQueueQuote(); return ds.Quote.FindByCode("TLKM") != null; });
         Assert.Equal(3500, ds.Quote.FindByCode("TLKM").LastTradedPrice);
         Assert.Empty(subs);
+
+        // After a reconnect every held name is asked for again, a ranking as a ranking.
+        iqp.InterestingOnTop20(EnumTop20Type.VolumeRegular);
+        Assert.Equal("top20 A 1", Next(subs));
+        iqp.ResendAllInterestingInfo();
+        Assert.Equal(new[] { "book TLKM 1", "quote TLKM 1", "top20 A 1" }, new[] { Next(subs), Next(subs), Next(subs) });
         iqp.ClearInterestingOnQuote();
       }
     }

@@ -364,9 +364,9 @@ namespace TALRANIA.Net.Communication
             for (int i = 0; i < list.Count; i++)
             {
                 SubscribtionSemaphore smf = list[i];
-                // Stock names share the key list with the two live-stream keys. Only these exact
-                // names take the live-stream branches, and every other key is resent as an order
-                // book plus a quote subscription.
+                // Stock names share the key list with the two live-stream keys and the Top20 keys.
+                // Only these exact names take the live-stream or Top20 branches, and every other key
+                // is resent as an order book plus a quote subscription.
                 if (smf.Nama == CFilterTradeKeyName)
                 {
                     SubsLiveTradeFrameData fd = new SubsLiveTradeFrameData();
@@ -379,6 +379,17 @@ namespace TALRANIA.Net.Communication
                     SubsLiveOrderFrameData fd = new SubsLiveOrderFrameData();
                     fd.Status = "1";
                     byte[] bytes = Encoding.UTF8.GetBytes(_iqp_framing.CreateFrame(fd));
+                    _socket.SendDataIqp(bytes);
+                }
+                else if (Enum.IsDefined(typeof(EnumTop20Type), smf.Nama))
+                {
+                    EnumTop20Type theType = (EnumTop20Type)Enum.Parse(typeof(EnumTop20Type), smf.Nama);
+                    SubsTop20FrameData top20 = new SubsTop20FrameData();
+                    byte[] bFormat = new byte[1];
+                    bFormat[0] = (byte)theType;
+                    top20.Top20Id = Encoding.UTF8.GetString(bFormat);
+                    top20.Status = "1";
+                    byte[] bytes = Encoding.UTF8.GetBytes(_iqp_framing.CreateFrame(top20));
                     _socket.SendDataIqp(bytes);
                 }
                 else
