@@ -58,6 +58,10 @@ namespace TALRANIA.Net.Communication
         /// <param name="disposing"><see cref="bool"/> Free resources value</param>
         protected virtual void Dispose(bool disposing)
         {
+            if (_socket != null)
+            {
+                _socket.OnReceiveDataMI -= new EventHandler<ReceiveEventArgs>(_socket_OnRxDataMI);
+            }
             // After Dispose, the MIFraming property returns null.
             _mi_framing = null;
         }
