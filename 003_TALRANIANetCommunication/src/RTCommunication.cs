@@ -62,6 +62,10 @@ namespace TALRANIA.Net.Communication
         {
             // After Dispose, RTFraming returns null, and every Request method throws at
             // CreateFrame.
+            if (_socket != null)
+            {
+                _socket.OnReceiveDataRT -= new EventHandler<ReceiveEventArgs>(_socket_OnRxDataRT);
+            }
             _rt_framing = null;
         }
 
@@ -184,7 +188,7 @@ namespace TALRANIA.Net.Communication
             RTClientPortfolioDetailDataRequest req = new RTClientPortfolioDetailDataRequest();
             // Only the date part is sent, as two-digit month, day and year. The time of day is
             // dropped.
-            req.Date = date.ToString("MM/dd/yy");
+            req.Date = date.ToString("MM/dd/yy", CultureInfo.InvariantCulture);
             req.ClientId = clientId;
             _socket.SendDataRT(_rt_framing.CreateFrame(req, 0));
         }
