@@ -58,6 +58,10 @@ namespace TALRANIA.Net.Communication
         /// <param name="disposing"><see cref="bool"/> Free resources value</param>
         protected virtual void Dispose(bool disposing)
         {
+            if (_socket != null)
+            {
+                _socket.OnReceiveDataRtbo -= new EventHandler<ReceiveEventArgs>(_socket_OnRxDataRTBO);
+            }
             // After Dispose, RtboFraming returns null.
             _rtbo_framing = null;
         }
