@@ -309,9 +309,9 @@ namespace TALRANIA.Net.NonExecutableUpdate
                     Process compass = new Process();
                     compass.StartInfo.FileName = "regsvr32.exe";
                     compass.StartInfo.Arguments = @dllPath;
-                    compass.StartInfo.UseShellExecute = false;
+                    compass.StartInfo.UseShellExecute = true;
                     compass.StartInfo.CreateNoWindow = true;
-                    compass.StartInfo.RedirectStandardOutput = true;
+                    compass.StartInfo.RedirectStandardOutput = false;
                     compass.StartInfo.Verb = "runas";
                     compass.Start();
                     compass.WaitForExit();
