@@ -646,7 +646,7 @@ namespace TALRANIA.SecureMultiSocket
                     if (AllStream is System.Net.Security.SslStream)
                     {
                         System.Net.Sockets.NetworkStream aux = TheSocket.GetStream();
-                        ReceivedDataAvailable = aux.DataAvailable;
+                        ReceivedDataAvailable = aux.DataAvailable || ReceivedDataCount >= ConstReceivedBufferSize;
                     }
                     else
                     {
@@ -659,6 +659,7 @@ namespace TALRANIA.SecureMultiSocket
             {
                 try
                 {
+                    ReceivedDataCount = 0;
                     ReceivedDataCount = AllStream.Read(ReceivedData, 0, ConstReceivedBufferSize);
                 }
                 catch(ArgumentNullException) { }
