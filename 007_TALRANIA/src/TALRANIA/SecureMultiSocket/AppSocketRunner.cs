@@ -304,7 +304,7 @@ namespace TALRANIA.SecureMultiSocket
       // socket must be an AppSocket. Otherwise null is added to the list and the subscription
       // below throws NullReferenceException.
       AppSocket theSocket = (socket as AppSocket);
-      _allConnections.Add(theSocket);
+      lock (_allConnections) _allConnections.Add(theSocket);
       // New connections are reported when the socket raises OnIdn, not when it is added.
       theSocket.OnIdn += new EventHandler<IdnDataEventArgs>(theSocket_OnIdn);
       Trace.WriteLine("AppSRunner: AddSocket " + _allConnections.Count.ToString());
@@ -329,7 +329,7 @@ namespace TALRANIA.SecureMultiSocket
       {
         // The OnIdn subscription is not removed, so a dropped socket that still raises OnIdn still
         // fires OnNewConnection.
-        _allConnections.Remove(socket as AppSocket);
+        lock (_allConnections) _allConnections.Remove(socket as AppSocket);
         Trace.WriteLine("AppSRunner: RemoveSocket " + _allConnections.Count.ToString());
       }
     }
@@ -558,7 +558,9 @@ namespace TALRANIA.SecureMultiSocket
     {
       // Iterates a snapshot taken at the start of the pass, so sockets added or dropped meanwhile
       // are seen on the next pass.
-      foreach (AppSocket theSocket in _allConnections.ToArray())
+      AppSocket[] snapshot;
+      lock (_allConnections) snapshot = _allConnections.ToArray();
+      foreach (AppSocket theSocket in snapshot)
       {
         if (theSocket != null)
         {
@@ -571,9 +573,10 @@ namespace TALRANIA.SecureMultiSocket
             // A socket whose Process throws is disconnected, disposed and removed from the pool.
             theSocket.Disconnect();
             theSocket.Dispose();
-            _allConnections.Remove(theSocket);
+            lock (_allConnections) _allConnections.Remove(theSocket);
             Trace.WriteLine(e.Message, "AppSocketRunner Exception");
             Trace.WriteLine(e.StackTrace, "AppSocketRunner Exception");
+            continue;
           }
           // Only StateDisconnected triggers this, not StateDisconnecting. With auto connect there
           // is no countdown, so a socket that stays down is retried on every pass, about every 2
@@ -585,7 +588,7 @@ namespace TALRANIA.SecureMultiSocket
             if (_auto_connect)
               theSocket.Connect(theSocket.RemoteHost.ToString(), theSocket.RemotePort);
             else
-              _allConnections.Remove(theSocket);
+              lock (_allConnections) _allConnections.Remove(theSocket);
           }
         }
       }
