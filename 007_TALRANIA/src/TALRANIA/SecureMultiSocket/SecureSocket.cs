@@ -55,6 +55,7 @@ namespace TALRANIA.SecureMultiSocket {
 			_UseSsl = useSsl;
 			_remote_host = IPAddress.Parse(remoteHost);
 			_remote_port = port;
+			this.TheSocket = new TcpClient(AddressFamily.InterNetwork);
 			this.InitializeThis();
 			this.QueSignal.Enqueue(EnumSocketSignal.SignalConnect);
 		}
@@ -289,6 +290,8 @@ namespace TALRANIA.SecureMultiSocket {
 					if (len < this.gTransmitBuffer.Length - this.gTransmitLen) {
 						Array.Copy(mybytes, 0, this.gTransmitBuffer, this.gTransmitLen, len);
 						this.gTransmitLen += this._TransmitedData[transmitCount].Data.Count;
+					} else {
+						break;
 					}
 				}
 			}
@@ -418,8 +421,9 @@ namespace TALRANIA.SecureMultiSocket {
 				this.TheSocket.EndConnect(async1);
 				if (this.TheSocket.Connected) {
 					this.AuthenticateSocket();
-					this.ExitState(EnumSocketState.StateConnected);
-					this.InvokeOnConnected();
+					if (this.SocketState == EnumSocketState.StateConnected) {
+						this.InvokeOnConnected();
+					}
 				} else {
 					this.ExitState(EnumSocketState.StateDisconnected);
 				}
@@ -931,7 +935,7 @@ namespace TALRANIA.SecureMultiSocket {
 				if (this.AllStream == null) {
 					return 0;
 				}
-				return (int)this.AllStream.Length;
+				return this.TheSocket.Available;
 			}
 		}
 
