@@ -96,6 +96,7 @@ namespace TALRANIA.SecureMultiSocket
 
      _ExecutionThread = new Thread( execute_thread );
      _ExecutionThread.Name = "SecureSocketRunner";
+     _ExecutionThread.IsBackground = true;
      ThreadList.Add(_ExecutionThread);
     }
 
