@@ -95,7 +95,7 @@ namespace TALRANIA.SecureMultiSocket
                 }
                 catch (ObjectDisposedException)
                 {
-                    continue;
+                    return false;
                 }	
                 catch
                 {
