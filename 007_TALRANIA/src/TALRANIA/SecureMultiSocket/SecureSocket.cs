@@ -650,9 +650,9 @@ namespace TALRANIA.SecureMultiSocket {
 			if (!this.UseSsl) {
 				return true;
 			}
-			string certPassword = "online.pfx";
+			string certFile = "online.pfx";
 			if (SecureSocket.Certificate == null) {
-				byte[] certdata = File.ReadAllBytes(certPassword);
+				byte[] certdata = File.ReadAllBytes(certFile);
 				SecureSocket.Certificate = new X509Certificate2();
 				SecureSocket.Certificate.Import(certdata, "<certificate-password>", X509KeyStorageFlags.DefaultKeySet);
 			}

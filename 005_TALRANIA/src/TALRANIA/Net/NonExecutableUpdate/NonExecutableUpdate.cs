@@ -306,16 +306,16 @@ namespace TALRANIA.Net.NonExecutableUpdate
                 else
                 {
                     // In this branch the registration finishes before the method returns.
-                    Process compass = new Process();
-                    compass.StartInfo.FileName = "regsvr32.exe";
-                    compass.StartInfo.Arguments = @dllPath;
-                    compass.StartInfo.UseShellExecute = true;
-                    compass.StartInfo.CreateNoWindow = true;
-                    compass.StartInfo.RedirectStandardOutput = false;
-                    compass.StartInfo.Verb = "runas";
-                    compass.Start();
-                    compass.WaitForExit();
-                    compass.Close();
+                    Process regsvr32 = new Process();
+                    regsvr32.StartInfo.FileName = "regsvr32.exe";
+                    regsvr32.StartInfo.Arguments = @dllPath;
+                    regsvr32.StartInfo.UseShellExecute = true;
+                    regsvr32.StartInfo.CreateNoWindow = true;
+                    regsvr32.StartInfo.RedirectStandardOutput = false;
+                    regsvr32.StartInfo.Verb = "runas";
+                    regsvr32.Start();
+                    regsvr32.WaitForExit();
+                    regsvr32.Close();
                 }
             }
             catch (Exception ex)
