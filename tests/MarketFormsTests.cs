@@ -23,7 +23,7 @@ using Xunit;
 namespace TALRANIA.Tests
 {
   /// <summary>
-  /// The market windows (issue 13) as the main window opens them: layouts in a folder of their own,
+  /// The market windows as the main window opens them: layouts in a folder of their own,
   /// the stock lists of a FormMain, the IQP channel on a loopback server and the intraday web
   /// service on a local listener that answers each endpoint with the JSON a test gives it.
   /// </summary>
