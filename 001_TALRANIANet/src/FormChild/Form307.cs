@@ -93,11 +93,7 @@ namespace TALRANIA.Net.FormChild
 
 			// Quote interest is released for every listed stock, because nothing else drops it for
 			// this form.
-			for (int i = 0; i < this.dsTop20Grid.Top20.Rows.Count; i++)
-			{
-				S21Form.Form3xx.Top20Grid.Top20Row dRow = (S21Form.Form3xx.Top20Grid.Top20Row)this.dsTop20Grid.Top20.Rows[i];
-				Program.IqpInfoComm.DeinterestingOnQuote(dRow.StockCode);
-			}
+			releaseListedQuotes();
 			
 			try
 			{
@@ -198,6 +194,15 @@ namespace TALRANIA.Net.FormChild
 			dsTop20Grid.Top20.AcceptChanges();
 			return true;
 		}
+
+		private void releaseListedQuotes()
+		{
+			for (int i = 0; i < this.dsTop20Grid.Top20.Rows.Count; i++)
+			{
+				S21Form.Form3xx.Top20Grid.Top20Row dRow = (S21Form.Form3xx.Top20Grid.Top20Row)this.dsTop20Grid.Top20.Rows[i];
+				Program.IqpInfoComm.DeinterestingOnQuote(dRow.StockCode);
+			}
+		}
 		#endregion
 
 		#region _Event_
@@ -207,14 +212,7 @@ namespace TALRANIA.Net.FormChild
 		/// </summary>
 		private void DSetTALRANIA_OnTop20DataChanged(object sender, EventArgs e)
 		{
-			int i;
-			S21Form.Form3xx.Top20Grid.Top20Row dr;
-			
-			for (i=0; i<this.dsTop20Grid.Top20.Rows.Count; i++)
-			{
-				dr = (S21Form.Form3xx.Top20Grid.Top20Row) dsTop20Grid.Top20.Rows[i];
-				Program.IqpInfoComm.DeinterestingOnQuote(dr.StockCode);
-			}
+			releaseListedQuotes();
 
 			dsTop20Grid.Top20.Clear();
 
@@ -278,11 +276,7 @@ namespace TALRANIA.Net.FormChild
 			lastType = this.cmbTop20.SelectedIndex.ToString();
 			
 			// Quote interest in the listed stocks is released before their rows are cleared.
-			for (int i = 0; i < this.dsTop20Grid.Top20.Rows.Count; i++)
-			{
-				S21Form.Form3xx.Top20Grid.Top20Row dRow = (S21Form.Form3xx.Top20Grid.Top20Row)this.dsTop20Grid.Top20.Rows[i];
-				Program.IqpInfoComm.DeinterestingOnQuote(dRow.StockCode);
-			}
+			releaseListedQuotes();
 
 			// Both tables are emptied so the old list is not shown while the new one is awaited.
 			Program.DSetTALRANIA.Top20.Clear();
