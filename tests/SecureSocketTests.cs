@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using TALRANIA.SecureMultiSocket;
 using Xunit;
@@ -111,6 +112,8 @@ namespace TALRANIA.Tests
         SecureServerSocket session;
         Assert.True(pair.Sessions.TryTake(out session, 20000));
         SocketPair.WaitFor(() => pair.Client.Connected);
+        // The session is known by the id the client was given.
+        Assert.Equal(1, session.ConnectionId);
         Assert.Equal(session.ConnectionId, pair.Client.ConnectionId);
         Exchange(pair, session);
       }
@@ -129,11 +132,69 @@ namespace TALRANIA.Tests
         first.Disconnect();
         SecureServerSocket second;
         Assert.True(pair.Sessions.TryTake(out second, 30000), "the client did not come back");
-        Assert.NotEqual(first.ConnectionId, second.ConnectionId);
+        // A new session, under the id the client keeps.
+        Assert.NotSame(first, second);
+        Assert.Equal(1, second.ConnectionId);
         SocketPair.WaitFor(() => pair.Client.Connected && pair.Client.ConnectionId == second.ConnectionId);
         Exchange(pair, second);
         Assert.Equal(1, dropped);
       }
+    }
+
+    [Fact]
+    public void APacketIdUsedAgainAfterTheCounterWrapsStillArrives()
+    {
+      using (SocketPair pair = new SocketPair())
+      {
+        SocketPair.WaitFor(() => pair.Client.Connected);
+        FieldInfo counter = typeof(SecureClientSocket).GetField("_packet_ctr", BindingFlags.NonPublic | BindingFlags.Instance);
+        // Ids 0 and 32768, then 0 again as after 65,536 packets.
+        foreach (short next in new short[] { 0, -32768, 0 })
+        {
+          counter.SetValue(pair.Client, next);
+          pair.Client.SendDataRT((byte[])Payload.Clone());
+          Assert.Equal("RT:" + BitConverter.ToString(Payload), SocketPair.Take(pair.AtServer));
+        }
+      }
+    }
+
+    [Fact]
+    public void StoppingTheServerEndsEverySession()
+    {
+      using (SocketPair pair = new SocketPair())
+      using (SecureClientSocket other = new SecureClientSocket(2, false, false))
+      {
+        other.AddSocket();
+        other.Connect("127.0.0.1", pair.Port);
+        SocketPair.WaitFor(() => pair.Client.Connected && other.Connected && pair.Server.CountServerSockets() == 2);
+        int ended = 0;
+        pair.Server.OnDisconnected += (s, e) => Interlocked.Increment(ref ended);
+        pair.Server.Dispose();
+        Assert.Equal(2, ended);
+      }
+    }
+
+    [Fact]
+    public void APooledSocketThatDropsIsReported()
+    {
+      TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+      listener.Start();
+      var dropped = new BlockingCollection<ISocket>();
+      using (var runner = new AppSocketRunner())
+      using (var peer = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port))
+      {
+        runner.OnConnectionDropped += (s, e) => dropped.Add(e.Client);
+        // An accepted socket waiting for its identity, as SecureServer pools it.
+        ISocket pooled = AppSocketRunner.CreateSocket(listener.AcceptTcpClient(), false);
+        pooled.AuthenticateAsServer();
+        runner.AddSocket(pooled);
+        peer.Close();
+        ISocket gone;
+        Assert.True(dropped.TryTake(out gone, 20000), "no drop reported");
+        Assert.Same(pooled, gone);
+        Assert.Equal(0, runner.ConnectionCount);
+      }
+      listener.Stop();
     }
   }
 }

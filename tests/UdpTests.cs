@@ -61,5 +61,37 @@ namespace TALRANIA.Tests
         Assert.Equal(((IPEndPoint)client.Client.LocalEndPoint).Port, server.ClientPort);
       }
     }
+
+    // The client's search (SecureClientSocket.ProcessUdp) for service 99, against a server offering the given one.
+    static bool Search(int offeredService)
+    {
+      int port = SocketPair.FreePort();
+      using (UdpServer server = new UdpServer())
+      using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+      {
+        Task.Run(() => server.FindMe(offeredService, port));
+        // A first trial of three, answered once the server listens.
+        IPEndPoint from = null;
+        for (int attempt = 0; ; attempt++)
+        {
+          probe.Send(Request(5, 1, 3), 17, new IPEndPoint(IPAddress.Loopback, port));
+          try { probe.Client.ReceiveTimeout = 500; probe.Receive(ref from); break; }
+          catch (SocketException) { Assert.True(attempt < 20, "no reply"); }
+        }
+        Type searcherType = typeof(UdpServer).Assembly.GetType("TALRANIA.SecureMultiSocket.UdpSearcher");
+        using (IDisposable searcher = (IDisposable)Activator.CreateInstance(searcherType, true))
+        {
+          searcherType.GetField("multicastPort").SetValue(searcher, port);
+          return (bool)searcherType.GetMethod("ServerFinder").Invoke(searcher, new object[] { IPAddress.Loopback, 99 });
+        }
+      }
+    }
+
+    [Fact]
+    public void TheSearchFindsOnlyAServerOfTheRequestedService()
+    {
+      Assert.False(Search(42));
+      Assert.True(Search(99));
+    }
   }
 }

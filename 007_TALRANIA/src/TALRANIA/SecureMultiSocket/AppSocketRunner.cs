@@ -581,14 +581,17 @@ namespace TALRANIA.SecureMultiSocket
           // Only StateDisconnected triggers this, not StateDisconnecting. With auto connect there
           // is no countdown, so a socket that stays down is retried on every pass, about every 2
           // ms plus processing time. Without auto connect the socket is removed from the pool but
-          // not disposed.
+          // not disposed, and OnConnectionDropped reports it.
           if (theSocket.ConnectionState == EnumSocketState.StateDisconnected)
           {
             theSocket.Disconnect();
             if (_auto_connect)
               theSocket.Connect(theSocket.RemoteHost.ToString(), theSocket.RemotePort);
             else
+            {
               lock (_allConnections) _allConnections.Remove(theSocket);
+              InvokeOnConnectionDropped(new DisconnectedEventArgs(theSocket));
+            }
           }
         }
       }

@@ -288,7 +288,7 @@ namespace TALRANIA.SecureMultiSocket
 
 
         /// <summary>
-        /// This is replaced by the id the peer sends in ss_OnIdn.
+        /// ss_OnIdn sends it to the peer and authorizes the link once the peer echoes it.
         /// </summary>
         long _connection_id;
         short _packet_ctr;
@@ -664,9 +664,8 @@ namespace TALRANIA.SecureMultiSocket
         {
             AppSocket asock = (AppSocket)sender;
 
-            // The id reported by the peer replaces the local one first. The mask built below and
-            // the id sent back both use the peer's value.
-            _connection_id = e.IdnData;
+            // The id sent back and the mask built below use this link's own id, so the server
+            // keys its session by it and echoes it once the link has passed.
             // do authentication here if data is provided
             if (e.Authentication != null)
             {

@@ -104,7 +104,8 @@ namespace TALRANIA.SecureMultiSocket
     {
       _socklisten.Stop();
       if (_pending != null) { _pending.Dispose(); }
-      for (int i = 0; i < ServerSockets.Count; i++)
+      // Walks from the last: a disposed session removes itself from the list.
+      for (int i = ServerSockets.Count - 1; i >= 0; i--)
       {
 
         // Every entry must be a SecureServerSocket, since the cast throws for any other ISocket
@@ -204,7 +205,7 @@ namespace TALRANIA.SecureMultiSocket
 
         // The session is stored before OnNewClient is raised, so handlers already find it in
         // Clients and through GetClientOf.
-        ServerSockets.Add(clientSocket);
+        AddServerSocket(clientSocket);
         InvokeOnNewClient(this, new NewClientEventArgs(clientSocket));
         // The socket is added once the handlers of OnNewClient are attached, so the frames the
         // client sends right after its IDN reach them.
@@ -231,7 +232,7 @@ namespace TALRANIA.SecureMultiSocket
       // Subscribers are notified while the session is still listed, and it is disposed only after
       // removal so lookups cannot return a disposed session.
       InvokeOnDisconnected(this, new DisconnectedEventArgs(_sssClient));
-      ServerSockets.Remove(_sssClient);
+      RemoveServerSocket(_sssClient);
       _sssClient.Dispose();
     }
 

@@ -333,10 +333,14 @@ namespace TALRANIA.SecureMultiSocket
 						lock (PasiveThreadList)
 						{
 							// At most 50 idle pairs are kept. Beyond that the pair is dropped from
-							// both lists, but its threads keep looping.
+							// both lists and its threads end after their current pass.
 							if (PasiveThreadList.Count < 50)
 							{
 								PasiveThreadList.Add(_thread);
+							}
+							else
+							{
+								_thread._ThreadState = eThreadState.ThreadStopped;
 							}
 						}
 						Console.WriteLine("U Active/Pasive " + ActiveThreadList.Count.ToString() + "/" + PasiveThreadList.Count.ToString());
@@ -523,8 +527,11 @@ namespace TALRANIA.SecureMultiSocket
 			int _seqBlock = _packetId / 256;
 			int _seqIndex = _packetId % 256;
 			// Blocks are added on demand. Ids go up to 65535, so the list holds at most 256 arrays
-			// of 256 flags, and a flag is never cleared once set.
+			// of 256 flags. The flag of the id half the range ahead, last used 32768 packets ago,
+			// is cleared, so the sender's counter can wrap and use it again.
 			while (_seqBlock >= checkSequence.Count) { checkSequence.Add(new bool[256]); }
+			int _staleId = (_packetId + 32768) % 65536;
+			if (_staleId / 256 < checkSequence.Count) { checkSequence[_staleId / 256][_staleId % 256] = false; }
 			// A duplicate returns here before the acknowledge below, so only the first copy of an
 			// id is forwarded and acknowledged.
 			if (checkSequence[_seqBlock][_seqIndex])

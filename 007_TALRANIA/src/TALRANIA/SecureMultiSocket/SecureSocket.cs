@@ -659,7 +659,7 @@ namespace TALRANIA.SecureMultiSocket {
 			try {
 				this.ExitState(EnumSocketState.StateAuthenticating);
 				this.Ssl = new SslStream(tcpClient.GetStream(), true);
-				this.Ssl.AuthenticateAsServer(SecureSocket.Certificate, false, SslProtocols.Tls, true);
+				this.Ssl.AuthenticateAsServer(SecureSocket.Certificate, false, SslProtocols.Tls12, true);
 				this.AllStream = this.Ssl;
 				this.ExitState(EnumSocketState.StateConnected);
 				return true;

@@ -75,8 +75,8 @@ namespace TALRANIA.SecureMultiSocket
                 Thread.Sleep(1);
             }
 
-            // Step 1 of 2. The server has to echo the counter and total, and any mismatch ends the
-            // search.
+            // Step 1 of 2. The server has to answer with the service id and echo the counter and
+            // total, and any mismatch ends the search.
             DataRequest requestData = new DataRequest();
             requestData.serviceID = serviceID;
             requestData.trialCounter = 1;
@@ -116,6 +116,7 @@ namespace TALRANIA.SecureMultiSocket
             catch { throw; }
 
             DataReply dataReply = new DataReply(ReplyBuffer);
+            if (dataReply.serviceID != serviceID) return false;
             if (dataReply.trialCounter != requestData.trialCounter) return false;
             if (dataReply.trialTotal != requestData.trialTotal) return false;
 
@@ -149,8 +150,9 @@ namespace TALRANIA.SecureMultiSocket
             catch (ObjectDisposedException) { return false; }
             catch { throw; }
 
-            // Only a reply that echoes 2 of 2 counts as a found server.
+            // Only a reply of the requested service that echoes 2 of 2 counts as a found server.
             dataReply = new DataReply(ReplyBuffer);
+            if (dataReply.serviceID != serviceID) return false;
             if (dataReply.trialCounter != requestData.trialCounter) return false;
             if (dataReply.trialTotal != requestData.trialTotal) return false;
             return true;
