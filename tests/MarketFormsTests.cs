@@ -154,9 +154,11 @@ namespace TALRANIA.Tests
       using (var pair = new SocketPair())
       {
         SecureServerSocket session = Join(pair);
+        // A full list: twenty favourites.
+        string[] stocks = new[] { "BMRT", "TAMB" }.Concat(Enumerable.Range(3, 18).Select(i => "ST" + i.ToString("00"))).ToArray();
         Action quotes = () =>
         {
-          foreach (string stock in new[] { "BMRT", "TAMB" })
+          foreach (string stock in stocks)
           {
             S21DSet.QuoteRow row = Program.DSetTALRANIA.Quote.NewQuoteRow();
             row.Code = stock;
@@ -174,16 +176,19 @@ namespace TALRANIA.Tests
           favourites.Show();
           GridEX grid = Find<GridEXAdv>(favourites, "grdxStockView").GridEXObject;
           Assert.Equal(0, grid.RowCount);
+          // Delete and a double-click on the empty grid do nothing.
+          Call(favourites, "grdxStockView_KeyDown", grid, new KeyEventArgs(Keys.Delete));
+          Call(favourites, "grdxStockView_DoubleClick", grid, EventArgs.Empty);
 
           TextBox code = Find<TextBox>(favourites, "txtStockID");
-          foreach (string stock in new[] { "bmrt", "tamb" })
+          foreach (string stock in stocks)
           {
-            code.Text = stock;
+            code.Text = stock.ToLowerInvariant();
             Call(favourites, "txtStockID_KeyPress", code, new KeyPressEventArgs('\r'));
           }
           Assert.Contains("TAMB", Sent(pair));
           Send(session, Quote("BMRT", "56", "9075", "82", "75"));
-          Pump(() => grid.RowCount == 2 && Cell(grid, 0, "LastTradedPrice") == "9,075");
+          Pump(() => grid.RowCount == 20 && Cell(grid, 0, "LastTradedPrice") == "9,075");
 
           grid.CurrentCell = grid[0, 0];
           Call(favourites, "grdxStockView_DoubleClick", grid, EventArgs.Empty);
@@ -197,7 +202,7 @@ namespace TALRANIA.Tests
         using (Form000 again = new Form000())
         {
           again.Show();
-          Assert.Equal(2, Find<GridEXAdv>(again, "grdxStockView").GridEXObject.RowCount);
+          Assert.Equal(20, Find<GridEXAdv>(again, "grdxStockView").GridEXObject.RowCount);
           again.Close();
         }
       }

@@ -134,6 +134,13 @@ namespace TALRANIA.Tests
         Assert.Equal(40, restored.Left);
         Assert.Equal(30, restored.Top);
         FormsCollectionManager.CloseAllForm();
+
+        // Of two browser windows (opened as often as asked), the one still open when the other
+        // closes is closed with the rest.
+        Form web = workspace.DisplayForm(800);
+        workspace.DisplayForm(800).Close();
+        FormsCollectionManager.CloseAllForm();
+        Assert.True(web.IsDisposed);
       }
       File.Delete(file);
     }

@@ -81,14 +81,14 @@ namespace TALRANIA.Tests
       }
     }
 
-    static Top20FrameData Ranking(string type, string prefix)
+    static Top20FrameData Ranking(string type, string prefix, int entries = 20)
     {
       var frame = new Top20FrameData();
       frame.Clear();
       frame.Top20Type = type;
       frame.Top20Status = "L";
       var props = typeof(Top20FrameData);
-      for (int i = 1; i <= 20; i++) props.GetProperty("Top" + i).SetValue(frame, prefix + i.ToString("00"));
+      for (int i = 1; i <= entries; i++) props.GetProperty("Top" + i).SetValue(frame, prefix + i.ToString("00"));
       return frame;
     }
 
@@ -131,10 +131,15 @@ namespace TALRANIA.Tests
         Assert.Equal(Enumerable.Range(1, 20), Enumerable.Range(0, 20).Select(i => (int)grid.GetRow(i).Cells["Rank"].Value));
         Assert.Equal(new object[] { 950, -50 }, new[] { grid.GetRow(2).Cells["LastPrice"].Value, grid.GetRow(2).Cells["Change"].Value });
 
+        // A shorter ranking shows its own rows only.
+        terminal.Send(Ranking("E", "LT", 12));
+        string[] shorter = Enumerable.Range(1, 12).Select(i => "LT" + i.ToString("00")).ToArray();
+        terminal.Pump(() => Codes(grid).SequenceEqual(shorter) && Codes(listGrid).SequenceEqual(shorter));
+
         // Another ranking in the list releases the quotes of the stocks it listed.
         form.Close();
         ((ComboBox)list.Controls["cmbTop20"]).SelectedIndex = 1;
-        Assert.DoesNotContain(SubscribtionSemaphore.AllSemaphores, s => s.Nama.StartsWith("LS"));
+        Assert.DoesNotContain(SubscribtionSemaphore.AllSemaphores, s => s.Nama.StartsWith("LT"));
         list.Close();
       }
     }

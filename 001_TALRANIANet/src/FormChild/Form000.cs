@@ -164,7 +164,7 @@ namespace TALRANIA.Net.FormChild
             else if (e.KeyCode == Keys.Delete)
             {
                 Janus.Windows.GridEX.GridEXRow g = null;
-                g = (this.grdxStockView.GridEXObject.SelectedItems[0].GetRow());
+                if (this.grdxStockView.GridEXObject.SelectedItems.Count > 0) { g = (this.grdxStockView.GridEXObject.SelectedItems[0].GetRow()); }
                 if (g == null) { return; }
                 // Flagging "0" releases the quote interest, and the filter then hides the row.
                 UpdateView(g.Cells["Code"].Text, "0");
@@ -227,7 +227,7 @@ namespace TALRANIA.Net.FormChild
                     int i = 0;
                     if (pStockCode != "")
                     {
-                        string[] pstr = pStockCode.Split(new char[] { '|' });
+                        string[] pstr = pStockCode.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                         S21DSet.QuoteRow[] trow = (S21DSet.QuoteRow[])Program.DSetTALRANIA.Quote.Select("StockView='1'");
                         // If the saved codes plus rows already flagged would exceed 20,
                         // already-flagged rows are cleared until the total fits. E.g. 15 saved + 8
@@ -270,6 +270,7 @@ namespace TALRANIA.Net.FormChild
         {
             Janus.Windows.GridEX.GridEXRow g;
             g = this.grdxStockView.GridEXObject.GetRow();
+            if (g == null) { return; }
             string s = g.Cells["Code"].Value.ToString();
             if (String.IsNullOrEmpty(s)) { return; }
             // Codes shorter than four characters never open a stock.

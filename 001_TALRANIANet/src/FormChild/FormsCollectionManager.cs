@@ -424,8 +424,9 @@ namespace TALRANIA.Net.FormChild
             lay.RemoveData(sender.GetType().ToString());
             // jika ada di singleton harus dibuang
             mArrayForm.Remove(sender);
+            // Only the closed form leaves the list; other open windows of its type stay tracked.
             Form frm = get_form(s, 0);
-            while (frm != null)
+            while (frm != null && frm == sender)
             {
                 mArrayForm.Remove(frm);
                 frm = get_form(s, 0);
