@@ -35,6 +35,18 @@ namespace TALRANIA.Tests
       return packet;
     }
 
+    // Sends the request until the server, once it listens, answers it.
+    static byte[] Ask(UdpClient client, byte[] request, int port)
+    {
+      IPEndPoint from = null;
+      for (int attempt = 0; ; attempt++)
+      {
+        client.Send(request, request.Length, new IPEndPoint(IPAddress.Loopback, port));
+        try { client.Client.ReceiveTimeout = 500; return client.Receive(ref from); }
+        catch (SocketException) { Assert.True(attempt < 20, "no reply"); }
+      }
+    }
+
     [Fact]
     public void ServerAnswersEachTrialAndStopsAtTheLast()
     {
@@ -44,16 +56,9 @@ namespace TALRANIA.Tests
       {
         Task<bool> found = Task.Run(() => server.FindMe(99, port));
         client.Client.ReceiveTimeout = 10000;
-        IPEndPoint from = null;
         for (int trial = 1; trial <= 2; trial++)
         {
-          byte[] reply = null;
-          for (int attempt = 0; reply == null; attempt++)
-          {
-            client.Send(Request(5, trial, 2), 17, new IPEndPoint(IPAddress.Loopback, port));
-            try { client.Client.ReceiveTimeout = 500; reply = client.Receive(ref from); }
-            catch (SocketException) { Assert.True(attempt < 20, "no reply"); }
-          }
+          byte[] reply = Ask(client, Request(5, trial, 2), port);
           Assert.Equal(Request(99, trial, 2), reply);
           Assert.Equal(trial == 2, found.Wait(trial == 2 ? 10000 : 200));
         }
@@ -70,14 +75,8 @@ namespace TALRANIA.Tests
       using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
       {
         Task.Run(() => server.FindMe(offeredService, port));
-        // A first trial of three, answered once the server listens.
-        IPEndPoint from = null;
-        for (int attempt = 0; ; attempt++)
-        {
-          probe.Send(Request(5, 1, 3), 17, new IPEndPoint(IPAddress.Loopback, port));
-          try { probe.Client.ReceiveTimeout = 500; probe.Receive(ref from); break; }
-          catch (SocketException) { Assert.True(attempt < 20, "no reply"); }
-        }
+        // A first trial of three, so the server goes on listening.
+        Ask(probe, Request(5, 1, 3), port);
         Type searcherType = typeof(UdpServer).Assembly.GetType("TALRANIA.SecureMultiSocket.UdpSearcher");
         using (IDisposable searcher = (IDisposable)Activator.CreateInstance(searcherType, true))
         {

@@ -573,12 +573,9 @@ namespace TALRANIA.Net.FormChild
 						
 			int rowCount = dataTop20.Count;
 						
-            // Takes the larger of the data count and the rows already in the grid.
-            if (rowCount < grdxTop20.GridEXObject.RowCount) rowCount = grdxTop20.GridEXObject.RowCount;
-            
             // A ranking shorter than the rows shown empties the grid first, so no row of the
             // earlier ranking stays; its own rows are written below.
-            if (rowCount > dataTop20.Count) { grdxTop20.GridEXObject.ClearItems(); rowCount = dataTop20.Count; }
+            if (grdxTop20.GridEXObject.RowCount > rowCount) grdxTop20.GridEXObject.ClearItems();
 
 			try
 			{				

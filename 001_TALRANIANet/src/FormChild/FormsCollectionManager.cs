@@ -426,7 +426,7 @@ namespace TALRANIA.Net.FormChild
             mArrayForm.Remove(sender);
             // Only the closed form leaves the list; other open windows of its type stay tracked.
             Form frm = get_form(s, 0);
-            while (frm != null && frm == sender)
+            while (frm == sender)
             {
                 mArrayForm.Remove(frm);
                 frm = get_form(s, 0);
